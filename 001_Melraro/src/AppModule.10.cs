@@ -111,7 +111,7 @@ namespace Melraro
                 // This checks the rear ballast counts, not the front ones, and uses
                 // BallastSummaryView rather than BallastSummaryView2. If both rear counts are
                 // zero, nothing is added after the front part.
-                if (currentGliderModel.RearBigBallastCount > 0 || currentGliderModel.RearSmallBallastCount > 0)
+                if (currentGliderModel.TailBallastBigWeights > 0 || currentGliderModel.TailBallastSmallWeights > 0)
                 {
                     // The trailing null fills the last parameter of BallastSummaryView. Keep the
                     // argument order in step with its signature.
@@ -140,14 +140,14 @@ namespace Melraro
             {
                 // Without a ballast box only the invalid-box notice is returned, and no summaries
                 // are built at all, so the counts below are never read.
-                if (!currentGliderModel.HasBallastBox)
+                if (!currentGliderModel.BallastBoxWeightsValid)
                 {
                     return InvalidBallastBoxView(null);
                 }
 
                 // A front summary appears only when at least one front ballast count is above
                 // zero; both counts at zero give an empty front part.
-                bool hasFrontBallast = currentGliderModel.FrontBigBallastCount > 0 || currentGliderModel.FrontSmallBallastCount > 0;
+                bool hasFrontBallast = currentGliderModel.FrontBallastBigWeights > 0 || currentGliderModel.FrontBallastSmallWeights > 0;
                 IEnumerable<ViewElement> frontElements = hasFrontBallast
                     ? BallastSummaryView2(currentGliderModel, frontBallastLoadStatus, null)
                     : SeqModule.Empty<ViewElement>();

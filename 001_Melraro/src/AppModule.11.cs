@@ -533,7 +533,7 @@ namespace Melraro
                 // millimetres. For example, an ot of 312.46 gives 3124.6, which rounds to 3125.
                 // Math.Round uses banker's rounding, so an exact .5 goes to the even neighbour:
                 // 3124.5 becomes 3124 and 3125.5 becomes 3126.
-                double cg = Math.Round(model.ot * 10d);
+                double cg = Math.Round(model.CgPosition * 10d);
                 // cg.ToString() uses the current culture, so the number's format follows device
                 // settings. cgText is appended as given, and a null cgText adds nothing because
                 // string.Concat treats null as empty.

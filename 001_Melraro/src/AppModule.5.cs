@@ -50,7 +50,7 @@ namespace Melraro
                     case 1:
                     {
                         this.pc = 3;
-                        Melraro.Models.Model.Glider[] gliders = this.model.os;
+                        Melraro.Models.Model.Glider[] gliders = this.model.GlidersToChoose;
                         // A null glider array fails here with ArgumentNullException, before any
                         // picker is built.
                         if (gliders == null)
@@ -63,7 +63,7 @@ namespace Melraro
                         for (int i = 0; i < gliderNames.Length; i++)
                         {
                             Melraro.Models.Model.Glider glider = gliders[i];
-                            gliderNames[i] = string.Concat(glider.pm, " - ", glider.pl);
+                            gliderNames[i] = string.Concat(glider.Registration, " - ", glider.Name);
                         }
                         // The names pass through an F# list and back to an array. The picker
                         // receives an array that this loop no longer refers to.
@@ -95,30 +95,30 @@ namespace Melraro
                         // capacity of each array must match the placeholders in its format string.
                         string winchSpeed = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("VW %P() Kt (Max Winch Speed)", new object[]
                         {
-                            this.model.os[this.index].qg
+                            this.model.GlidersToChoose[this.index].WinchLaunchSpeed
                         }, (Type[])null));
                         string aerotowSpeed = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("VT %P() kt (Max Aerotow Speed)", new object[]
                         {
-                            this.model.os[this.index].qh
+                            this.model.GlidersToChoose[this.index].AerotowSpeed
                         }, (Type[])null));
                         string maneuveringSpeed = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("VA %P() kt (Maneuvering Speed)", new object[]
                         {
-                            this.model.os[this.index].qi
+                            this.model.GlidersToChoose[this.index].ManoeuvringSpeed
                         }, (Type[])null));
                         string roughAirSpeed = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("Vra %P() kt (Rough Air Speed)", new object[]
                         {
-                            this.model.os[this.index].qj
+                            this.model.GlidersToChoose[this.index].RoughAirSpeed
                         }, (Type[])null));
                         // ql is optional. When it is absent, the whole line, including its leading
                         // tab and trailing newline, collapses to an empty string, so no blank row
                         // appears.
-                        string landingGearSpeed = ((this.model.os[this.index].ql != null) ? Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("\tVlo %P() kt (Max Landing Gear Speed)\n", new object[]
+                        string landingGearSpeed = ((this.model.GlidersToChoose[this.index].LandingGearSpeed != null) ? Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("\tVlo %P() kt (Max Landing Gear Speed)\n", new object[]
                         {
-                            this.model.os[this.index].ql.Value
+                            this.model.GlidersToChoose[this.index].LandingGearSpeed.Value
                         }, (Type[])null)) : "");
                         string neverExceedSpeed = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("Vne %P() kt (Never Exceed Speed)", new object[]
                         {
-                            this.model.os[this.index].qk
+                            this.model.GlidersToChoose[this.index].NeverExceedSpeed
                         }, (Type[])null));
                         // The fifth slot has no leading tab because the landing gear text carries
                         // its own. The tab before the sixth slot then starts the Vne line. Either
@@ -134,7 +134,7 @@ namespace Melraro
                         }, (Type[])null));
                         // qm pairs the stall speed with the weight it applies to. That weight is
                         // reused in the performance heading.
-                        Melraro.Models.Model.Stall stall = this.model.os[this.index].qm;
+                        Melraro.Models.Model.Stall stall = this.model.GlidersToChoose[this.index].StallSpeed;
                         double stallSpeed = stall.item1;
                         double referenceWeight = stall.item2;
                         string stallText = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("Stall %P() kt", new object[]
@@ -156,7 +156,7 @@ namespace Melraro
                         {
                             stallSpeed60
                         }, (Type[])null));
-                        Melraro.Models.Model.MinSink minSink = this.model.os[this.index].qn;
+                        Melraro.Models.Model.MinSink minSink = this.model.GlidersToChoose[this.index].MinSink;
                         // item1 is the sink rate in ft/min and item2 is the speed in knots. Both
                         // appear on one line.
                         int sinkRate = minSink.item1;
@@ -166,7 +166,7 @@ namespace Melraro
                             sinkRate,
                             minSinkSpeed
                         }, (Type[])null));
-                        Melraro.Models.Model.Glide glide = this.model.os[this.index].qo;
+                        Melraro.Models.Model.Glide glide = this.model.GlidersToChoose[this.index].BestGlide;
                         // The glide ratio is an int read through item1.item. It is printed with %d
                         // as "N:1".
                         int glideRatio = glide.item1.item;
@@ -176,7 +176,7 @@ namespace Melraro
                             glideRatio,
                             glideSpeed
                         }, (Type[])null));
-                        Melraro.Models.Model.Approach approach = this.model.os[this.index].qp;
+                        Melraro.Models.Model.Approach approach = this.model.GlidersToChoose[this.index].ApproachSpeed;
                         double approachSpeed = approach.item1;
                         string approachText = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("Approach: %P() kt", new object[]
                         {

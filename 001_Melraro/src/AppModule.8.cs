@@ -53,9 +53,9 @@ namespace Melraro
 							// Computed before the picker is built because the rear-seat error and
 							// the ballast slider branch on it later. A zero or negative front
 							// weight counts as empty.
-							isFrontSeatEmpty = model.oo <= 0.0;
+							isFrontSeatEmpty = model.FrontSeatMass <= 0.0;
 							this.State = 3;
-							Melraro.Models.Model.Glider[] gliders = model.os;
+							Melraro.Models.Model.Glider[] gliders = model.GlidersToChoose;
 							// ArrayModule-style guard: a null glider array fails here with the
 							// parameter named "array", not with a NullReferenceException inside
 							// the loop.
@@ -69,7 +69,7 @@ namespace Melraro
 								Melraro.Models.Model.Glider glider = gliders[i];
 								// Each picker entry joins pm and pl with " - ". Entries keep the
 								// array order, so index maps back to the same glider.
-								gliderNames[i] = glider.pm + " - " + glider.pl;
+								gliderNames[i] = glider.Registration + " - " + glider.Name;
 							}
 							FSharpList<string> gliderList = ArrayModule.ToList(gliderNames);
 							FSharpFunc<Tuple<int, FSharpOption<string>>, Unit> onGliderSelected = new GliderSelectedHandler(dispatch);
@@ -85,10 +85,10 @@ namespace Melraro
 						}
 						case 3:
 						{
-							string string1 = currentGliderModel.po.ToString();
+							string string1 = currentGliderModel.EmptyMass.ToString();
 							// The value is multiplied by 10 before display. For example, 35.2
 							// shows as 352, matching the mm unit in the label.
-							double tenTimesCg = 10.0 * currentGliderModel.pw;
+							double tenTimesCg = 10.0 * currentGliderModel.EmptyMassArm;
 							string timesArg = tenTimesCg.ToString();
 							string message = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, string>>("Empty mass %s%P() lb [Cg %s%P() mm]", new object[] { string1, timesArg }, null));
 							this.State = 4;
@@ -103,9 +103,9 @@ namespace Melraro
 							// Calls the glider's curried load function qy with front weight, rear
 							// weight and the glider itself. The result turns the row red only when
 							// it is strictly above pr.
-							double cockpitLoadInLb = FSharpFunc<double, double>.InvokeFast<Melraro.Models.Model.Glider, double>(currentGliderModel.qy, model.oo, model.op, currentGliderModel);
+							double cockpitLoadInLb = FSharpFunc<double, double>.InvokeFast<Melraro.Models.Model.Glider, double>(currentGliderModel.ComputeCockpitMass, model.FrontSeatMass, model.RearSeatMass, currentGliderModel);
 							Xamarin.Forms.Color cockpitLoadStatus;
-							if (cockpitLoadInLb <= currentGliderModel.pr)
+							if (cockpitLoadInLb <= currentGliderModel.MaxCockpitLoad)
 							{
 								cockpitLoadStatus = Xamarin.Forms.Color.White;
 							}
@@ -122,7 +122,7 @@ namespace Melraro
 							loadLabelBuilder.Add<string>(ViewAttributes.TextAttribKey, timesArg2);
 							AttributesBuilder attributes7 = loadLabelBuilder;
 							ViewElement item = ViewElement.Create<Xamarin.Forms.Label>(new CockpitLoadLabelFactory(), new CockpitLoadLabelUpdater(), new CockpitLoadLabelEvents(), attributes7);
-							timesArg2 = " [Max cockpit load " + currentGliderModel.pr.ToString() + " lb]";
+							timesArg2 = " [Max cockpit load " + currentGliderModel.MaxCockpitLoad.ToString() + " lb]";
 							AttributesBuilder attributes3 = new AttributesBuilder(1);
 							attributes3.Add<string>(ViewAttributes.TextAttribKey, timesArg2);
 							AttributesBuilder attributes8 = attributes3;
@@ -147,7 +147,7 @@ namespace Melraro
 							Xamarin.Forms.Color frontBallastLoadStatus;
 							// A glider with no front ballast limit in pt never marks ballast red,
 							// whatever ra holds.
-							FSharpOption<double> maxFrontLoad = currentGliderModel.pt;
+							FSharpOption<double> maxFrontLoad = currentGliderModel.MaxFrontBallastMass;
 							if (maxFrontLoad == null)
 							{
 								frontBallastLoadStatus = Xamarin.Forms.Color.White;
@@ -155,7 +155,7 @@ namespace Melraro
 							else
 							{
 								double value = maxFrontLoad.Value;
-								if (currentGliderModel.ra <= value)
+								if (currentGliderModel.FrontBallastMass <= value)
 								{
 									frontBallastLoadStatus = Xamarin.Forms.Color.White;
 								}
@@ -168,7 +168,7 @@ namespace Melraro
 							// The Dg1000 gets its own ballast rows from oc; every other glider
 							// uses ob. Each writes to a separate enumerator field, which the
 							// shared cleanup relies on.
-							if (model.oq == AppModule.IxbevoGlider.Dg1000)
+							if (model.SelectedGlider == AppModule.IxbevoGlider.Dg1000)
 							{
 								this.@enum = AppModule.oc(dispatch, currentGliderModel, this.frontBallastLoadStatus, null).GetEnumerator();
 								this.State = 7;
@@ -217,9 +217,9 @@ namespace Melraro
 							// passenger. For example, front 80 and rear 0 sets this flag, while
 							// front 80 and rear 20 matches no valid two-seat layout.
 							bool pilot_in_front_and_no_passenger;
-							if (model.oo >= 70.0)
+							if (model.FrontSeatMass >= 70.0)
 							{
-								pilot_in_front_and_no_passenger = model.op <= 0.0;
+								pilot_in_front_and_no_passenger = model.RearSeatMass <= 0.0;
 							}
 							else
 							{
@@ -227,18 +227,18 @@ namespace Melraro
 							}
 							this.pilot_in_front_and_no_passenger = pilot_in_front_and_no_passenger;
 							bool pilot_in_front_and_passenger_in_back;
-							if (model.oo >= 70.0)
+							if (model.FrontSeatMass >= 70.0)
 							{
-								pilot_in_front_and_passenger_in_back = model.op >= 30.0;
+								pilot_in_front_and_passenger_in_back = model.RearSeatMass >= 30.0;
 							}
 							else
 							{
 								pilot_in_front_and_passenger_in_back = false;
 							}
 							bool passenger_in_front_and_pilot_in_back;
-							if (model.op >= 70.0)
+							if (model.RearSeatMass >= 70.0)
 							{
-								passenger_in_front_and_pilot_in_back = model.oo >= 30.0;
+								passenger_in_front_and_pilot_in_back = model.FrontSeatMass >= 30.0;
 							}
 							else
 							{
@@ -248,7 +248,7 @@ namespace Melraro
 							// accepted layouts match. For example, front 50 and rear 50 fails all
 							// three, because neither seat reaches 70.
 							bool invalid_input_for_2_seater;
-							if (currentGliderModel.pn.Equals(Melraro.Models.Model.NumSeatsInGlider.Two, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer))
+							if (currentGliderModel.NumSeats.Equals(Melraro.Models.Model.NumSeatsInGlider.Two, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer))
 							{
 								invalid_input_for_2_seater = !this.pilot_in_front_and_no_passenger && !pilot_in_front_and_passenger_in_back && !passenger_in_front_and_pilot_in_back;
 							}
@@ -261,9 +261,9 @@ namespace Melraro
 							// On a two-seater this applies only when the rear seat is empty, since
 							// a rear occupant is treated as removing the need.
 							bool frontBallastRequired;
-							if (model.oo < currentGliderModel.pp)
+							if (model.FrontSeatMass < currentGliderModel.MinFrontSeatLoad)
 							{
-								frontBallastRequired = !currentGliderModel.pn.Equals(Melraro.Models.Model.NumSeatsInGlider.Two, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer) || model.op <= 0.0;
+								frontBallastRequired = !currentGliderModel.NumSeats.Equals(Melraro.Models.Model.NumSeatsInGlider.Two, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer) || model.RearSeatMass <= 0.0;
 							}
 							else
 							{
@@ -272,7 +272,7 @@ namespace Melraro
 							bool frontBallastRequiredAndNotPresent;
 							if (frontBallastRequired)
 							{
-								frontBallastRequiredAndNotPresent = currentGliderModel.ra <= 0.0;
+								frontBallastRequiredAndNotPresent = currentGliderModel.FrontBallastMass <= 0.0;
 							}
 							else
 							{
@@ -283,13 +283,13 @@ namespace Melraro
 							// missing required ballast. Orange only marks a single-seater pilot
 							// under 70 who is otherwise within limits.
 							Xamarin.Forms.Color frontSeatLoadStatus;
-							if (model.oo > currentGliderModel.pq || model.oo < 1.0 || this.frontBallastRequiredAndNotPresent)
+							if (model.FrontSeatMass > currentGliderModel.MaxFrontSeatLoad || model.FrontSeatMass < 1.0 || this.frontBallastRequiredAndNotPresent)
 							{
 								frontSeatLoadStatus = Xamarin.Forms.Color.Red;
 							}
 							else
 							{
-								bool lightPilotInSingleSeater = currentGliderModel.pn.Equals(Melraro.Models.Model.NumSeatsInGlider.One, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer) && model.oo < 70.0;
+								bool lightPilotInSingleSeater = currentGliderModel.NumSeats.Equals(Melraro.Models.Model.NumSeatsInGlider.One, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer) && model.FrontSeatMass < 70.0;
 								if (lightPilotInSingleSeater)
 								{
 									frontSeatLoadStatus = Xamarin.Forms.Color.Orange;
@@ -302,7 +302,7 @@ namespace Melraro
 							this.frontSeatLoadStatus = frontSeatLoadStatus;
 							this.State = 10;
 							FSharpOption<FSharpList<ViewElement>> moreFrontSeatStuff = AppModule.oa(model, dispatch, currentGliderModel, null);
-							backgroundColor = Xamarin.Forms.Color.White;
+							backgroundColor = this.frontSeatLoadStatus;
 							Xamarin.Forms.LayoutOptions horizontalOptions = Xamarin.Forms.LayoutOptions.Fill;
 							// Capacity is sized to the attributes actually added: one for children
 							// when present, plus background, horizontal options and orientation.
@@ -337,13 +337,13 @@ namespace Melraro
 						case 10:
 						{
 							bool showPilotWeightWarning;
-							if (currentGliderModel.pn.Equals(Melraro.Models.Model.NumSeatsInGlider.One, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer))
+							if (currentGliderModel.NumSeats.Equals(Melraro.Models.Model.NumSeatsInGlider.One, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer))
 							{
-								showPilotWeightWarning = model.oo < 70.0;
+								showPilotWeightWarning = model.FrontSeatMass < 70.0;
 							}
 							else
 							{
-								showPilotWeightWarning = currentGliderModel.pn.Equals(Melraro.Models.Model.NumSeatsInGlider.Two, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer) && this.pilot_in_front_and_no_passenger && model.oo < 70.0;
+								showPilotWeightWarning = currentGliderModel.NumSeats.Equals(Melraro.Models.Model.NumSeatsInGlider.Two, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer) && this.pilot_in_front_and_no_passenger && model.FrontSeatMass < 70.0;
 							}
 							if (showPilotWeightWarning)
 							{
@@ -398,7 +398,7 @@ namespace Melraro
 							}
 							// The rear-seat error and rear-seat row exist only for two-seaters.
 							// Single-seaters jump straight to the pilot/passenger check.
-							if (!currentGliderModel.pn.Equals(Melraro.Models.Model.NumSeatsInGlider.Two, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer))
+							if (!currentGliderModel.NumSeats.Equals(Melraro.Models.Model.NumSeatsInGlider.Two, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer))
 							{
 								this.State = 17;
 							}
@@ -486,7 +486,7 @@ namespace Melraro
 							// Baggage turns red only when rb is strictly above the limit pu. An
 							// equal value stays white.
 							Xamarin.Forms.Color baggageLoadStatus;
-							if (currentGliderModel.rb <= currentGliderModel.pu)
+							if (currentGliderModel.BaggageMass <= currentGliderModel.MaxBaggageMass)
 							{
 								baggageLoadStatus = Xamarin.Forms.Color.White;
 							}
@@ -528,9 +528,9 @@ namespace Melraro
 						case 20:
 						{
 							bool hideBallastSlider;
-							if (currentGliderModel.pn.Equals(Melraro.Models.Model.NumSeatsInGlider.One, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer))
+							if (currentGliderModel.NumSeats.Equals(Melraro.Models.Model.NumSeatsInGlider.One, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer))
 							{
-								if (currentGliderModel.qu && !Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Xamarin.Forms.Color>(frontBallastLoadStatus, Xamarin.Forms.Color.Red))
+								if (currentGliderModel.BallastBoxWeightsValid && !Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Xamarin.Forms.Color>(frontBallastLoadStatus, Xamarin.Forms.Color.Red))
 								{
 									hideBallastSlider = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Xamarin.Forms.Color>(frontSeatLoadStatus, Xamarin.Forms.Color.Red)
 										|| Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Xamarin.Forms.Color>(cockpitLoadStatus, Xamarin.Forms.Color.Red)

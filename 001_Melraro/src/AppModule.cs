@@ -90,17 +90,17 @@ namespace Melraro
             Models.Model.Glider ixbevoGlider = model.GlidersToChoose[index];
             var newMass = toMass(txt);
             Models.Model.Glider glider = new Models.Model.Glider(ixbevoGlider.Name, ixbevoGlider.Registration, ixbevoGlider.NumSeats, ixbevoGlider.EmptyMass,
-                ixbevoGlider.MaxTakeOffMass, ixbevoGlider.MaxNonLiftingPartsMass, ixbevoGlider.MinCockpitLoad, ixbevoGlider.MaxCockpitLoad,
-                ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxRearSeatLoad, ixbevoGlider.MaxBaggageMass, ixbevoGlider.EmptyMassArm,
+                ixbevoGlider.MinFrontSeatLoad, ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxCockpitLoad, ixbevoGlider.MaxTakeOffMass,
+                ixbevoGlider.MaxFrontBallastMass, ixbevoGlider.MaxBaggageMass, ixbevoGlider.MaxTrimBallastMass, ixbevoGlider.EmptyMassArm,
                 ixbevoGlider.FrontBallastArm, ixbevoGlider.FrontSeatArm, ixbevoGlider.RearSeatArm, ixbevoGlider.BaggageArm,
-                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.Datum, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
-                ixbevoGlider.StallSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.NeverExceedSpeed, ixbevoGlider.RoughAirSpeed,
-                ixbevoGlider.AerotowSpeed, ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.BestGlideRatio, ixbevoGlider.BestGlideSpeed,
-                ixbevoGlider.MinSinkRate, ixbevoGlider.MinSinkSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
+                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.CgLimits, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
+                ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.AerotowSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.RoughAirSpeed,
+                ixbevoGlider.NeverExceedSpeed, ixbevoGlider.LandingGearSpeed, ixbevoGlider.StallSpeed, ixbevoGlider.MinSink,
+                ixbevoGlider.BestGlide, ixbevoGlider.ApproachSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
                 ixbevoGlider.TailBallastBigWeights, ixbevoGlider.TailBallastSmallWeights, ixbevoGlider.BallastBoxWeightsValid,
                 ixbevoGlider.ChangeableBallastArm, ixbevoGlider.BigBallastWeightMass, ixbevoGlider.SmallBallastWeightMass,
-                ixbevoGlider.MaxFrontBallastWeights, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, newMass,
-                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.Remarks, ixbevoGlider.ImageSource, ixbevoGlider.ChangeableBallastMass);
+                ixbevoGlider.ComputeCockpitMass, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, newMass,
+                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
             // This is the same array instance the incoming model holds, so writing the slot
             // changes what the old model sees as well. The new Model is then built around that
             // array.
@@ -122,17 +122,17 @@ namespace Melraro
             var count = tailBallastSmallWeight.item;
             Models.Model.Glider ixbevoGlider = model.GlidersToChoose[index];
             Models.Model.Glider glider = new Models.Model.Glider(ixbevoGlider.Name, ixbevoGlider.Registration, ixbevoGlider.NumSeats, ixbevoGlider.EmptyMass,
-                ixbevoGlider.MaxTakeOffMass, ixbevoGlider.MaxNonLiftingPartsMass, ixbevoGlider.MinCockpitLoad, ixbevoGlider.MaxCockpitLoad,
-                ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxRearSeatLoad, ixbevoGlider.MaxBaggageMass, ixbevoGlider.EmptyMassArm,
+                ixbevoGlider.MinFrontSeatLoad, ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxCockpitLoad, ixbevoGlider.MaxTakeOffMass,
+                ixbevoGlider.MaxFrontBallastMass, ixbevoGlider.MaxBaggageMass, ixbevoGlider.MaxTrimBallastMass, ixbevoGlider.EmptyMassArm,
                 ixbevoGlider.FrontBallastArm, ixbevoGlider.FrontSeatArm, ixbevoGlider.RearSeatArm, ixbevoGlider.BaggageArm,
-                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.Datum, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
-                ixbevoGlider.StallSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.NeverExceedSpeed, ixbevoGlider.RoughAirSpeed,
-                ixbevoGlider.AerotowSpeed, ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.BestGlideRatio, ixbevoGlider.BestGlideSpeed,
-                ixbevoGlider.MinSinkRate, ixbevoGlider.MinSinkSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
+                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.CgLimits, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
+                ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.AerotowSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.RoughAirSpeed,
+                ixbevoGlider.NeverExceedSpeed, ixbevoGlider.LandingGearSpeed, ixbevoGlider.StallSpeed, ixbevoGlider.MinSink,
+                ixbevoGlider.BestGlide, ixbevoGlider.ApproachSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
                 ixbevoGlider.TailBallastBigWeights, count, ixbevoGlider.BallastBoxWeightsValid,
                 ixbevoGlider.ChangeableBallastArm, ixbevoGlider.BigBallastWeightMass, ixbevoGlider.SmallBallastWeightMass,
-                ixbevoGlider.MaxFrontBallastWeights, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
-                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.Remarks, ixbevoGlider.ImageSource, ixbevoGlider.ChangeableBallastMass);
+                ixbevoGlider.ComputeCockpitMass, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
+                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
 
             // The box limits are checked against the glider that already carries the new weight
             // count. The changeable ballast mass is recalculated only when the check passes.
@@ -154,17 +154,17 @@ namespace Melraro
             // BallastBoxWeightsValid. Every other field comes from either the updated or the
             // unchanged glider chosen above.
             gliders[index] = new Models.Model.Glider(ixbevoGlider.Name, ixbevoGlider.Registration, ixbevoGlider.NumSeats, ixbevoGlider.EmptyMass,
-                ixbevoGlider.MaxTakeOffMass, ixbevoGlider.MaxNonLiftingPartsMass, ixbevoGlider.MinCockpitLoad, ixbevoGlider.MaxCockpitLoad,
-                ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxRearSeatLoad, ixbevoGlider.MaxBaggageMass, ixbevoGlider.EmptyMassArm,
+                ixbevoGlider.MinFrontSeatLoad, ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxCockpitLoad, ixbevoGlider.MaxTakeOffMass,
+                ixbevoGlider.MaxFrontBallastMass, ixbevoGlider.MaxBaggageMass, ixbevoGlider.MaxTrimBallastMass, ixbevoGlider.EmptyMassArm,
                 ixbevoGlider.FrontBallastArm, ixbevoGlider.FrontSeatArm, ixbevoGlider.RearSeatArm, ixbevoGlider.BaggageArm,
-                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.Datum, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
-                ixbevoGlider.StallSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.NeverExceedSpeed, ixbevoGlider.RoughAirSpeed,
-                ixbevoGlider.AerotowSpeed, ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.BestGlideRatio, ixbevoGlider.BestGlideSpeed,
-                ixbevoGlider.MinSinkRate, ixbevoGlider.MinSinkSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
+                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.CgLimits, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
+                ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.AerotowSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.RoughAirSpeed,
+                ixbevoGlider.NeverExceedSpeed, ixbevoGlider.LandingGearSpeed, ixbevoGlider.StallSpeed, ixbevoGlider.MinSink,
+                ixbevoGlider.BestGlide, ixbevoGlider.ApproachSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
                 ixbevoGlider.TailBallastBigWeights, ixbevoGlider.TailBallastSmallWeights, boolBBal,
                 ixbevoGlider.ChangeableBallastArm, ixbevoGlider.BigBallastWeightMass, ixbevoGlider.SmallBallastWeightMass,
-                ixbevoGlider.MaxFrontBallastWeights, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
-                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.Remarks, ixbevoGlider.ImageSource, ixbevoGlider.ChangeableBallastMass);
+                ixbevoGlider.ComputeCockpitMass, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
+                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
             // The CG recalculation is queued as a separate message, so CgPosition in this returned
             // model still holds the old value until UpdateCG runs.
             return new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(model.CurrentPage,
@@ -183,17 +183,17 @@ namespace Melraro
             var count = tailBallastBigWeight.item;
             Models.Model.Glider ixbevoGlider = model.GlidersToChoose[index];
             Models.Model.Glider glider = new Models.Model.Glider(ixbevoGlider.Name, ixbevoGlider.Registration, ixbevoGlider.NumSeats, ixbevoGlider.EmptyMass,
-                ixbevoGlider.MaxTakeOffMass, ixbevoGlider.MaxNonLiftingPartsMass, ixbevoGlider.MinCockpitLoad, ixbevoGlider.MaxCockpitLoad,
-                ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxRearSeatLoad, ixbevoGlider.MaxBaggageMass, ixbevoGlider.EmptyMassArm,
+                ixbevoGlider.MinFrontSeatLoad, ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxCockpitLoad, ixbevoGlider.MaxTakeOffMass,
+                ixbevoGlider.MaxFrontBallastMass, ixbevoGlider.MaxBaggageMass, ixbevoGlider.MaxTrimBallastMass, ixbevoGlider.EmptyMassArm,
                 ixbevoGlider.FrontBallastArm, ixbevoGlider.FrontSeatArm, ixbevoGlider.RearSeatArm, ixbevoGlider.BaggageArm,
-                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.Datum, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
-                ixbevoGlider.StallSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.NeverExceedSpeed, ixbevoGlider.RoughAirSpeed,
-                ixbevoGlider.AerotowSpeed, ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.BestGlideRatio, ixbevoGlider.BestGlideSpeed,
-                ixbevoGlider.MinSinkRate, ixbevoGlider.MinSinkSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
+                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.CgLimits, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
+                ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.AerotowSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.RoughAirSpeed,
+                ixbevoGlider.NeverExceedSpeed, ixbevoGlider.LandingGearSpeed, ixbevoGlider.StallSpeed, ixbevoGlider.MinSink,
+                ixbevoGlider.BestGlide, ixbevoGlider.ApproachSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
                 count, ixbevoGlider.TailBallastSmallWeights, ixbevoGlider.BallastBoxWeightsValid,
                 ixbevoGlider.ChangeableBallastArm, ixbevoGlider.BigBallastWeightMass, ixbevoGlider.SmallBallastWeightMass,
-                ixbevoGlider.MaxFrontBallastWeights, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
-                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.Remarks, ixbevoGlider.ImageSource, ixbevoGlider.ChangeableBallastMass);
+                ixbevoGlider.ComputeCockpitMass, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
+                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
 
             // The check runs on the glider with the new big tail count, not the stored one.
             var boolBBal = checkIfBallastBoxWeightsValid(glider);
@@ -209,17 +209,17 @@ namespace Melraro
 
             Models.Model.Glider[] gliders = model.GlidersToChoose;
             gliders[index] = new Models.Model.Glider(ixbevoGlider.Name, ixbevoGlider.Registration, ixbevoGlider.NumSeats, ixbevoGlider.EmptyMass,
-                ixbevoGlider.MaxTakeOffMass, ixbevoGlider.MaxNonLiftingPartsMass, ixbevoGlider.MinCockpitLoad, ixbevoGlider.MaxCockpitLoad,
-                ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxRearSeatLoad, ixbevoGlider.MaxBaggageMass, ixbevoGlider.EmptyMassArm,
+                ixbevoGlider.MinFrontSeatLoad, ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxCockpitLoad, ixbevoGlider.MaxTakeOffMass,
+                ixbevoGlider.MaxFrontBallastMass, ixbevoGlider.MaxBaggageMass, ixbevoGlider.MaxTrimBallastMass, ixbevoGlider.EmptyMassArm,
                 ixbevoGlider.FrontBallastArm, ixbevoGlider.FrontSeatArm, ixbevoGlider.RearSeatArm, ixbevoGlider.BaggageArm,
-                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.Datum, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
-                ixbevoGlider.StallSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.NeverExceedSpeed, ixbevoGlider.RoughAirSpeed,
-                ixbevoGlider.AerotowSpeed, ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.BestGlideRatio, ixbevoGlider.BestGlideSpeed,
-                ixbevoGlider.MinSinkRate, ixbevoGlider.MinSinkSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
+                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.CgLimits, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
+                ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.AerotowSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.RoughAirSpeed,
+                ixbevoGlider.NeverExceedSpeed, ixbevoGlider.LandingGearSpeed, ixbevoGlider.StallSpeed, ixbevoGlider.MinSink,
+                ixbevoGlider.BestGlide, ixbevoGlider.ApproachSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
                 ixbevoGlider.TailBallastBigWeights, ixbevoGlider.TailBallastSmallWeights, boolBBal,
                 ixbevoGlider.ChangeableBallastArm, ixbevoGlider.BigBallastWeightMass, ixbevoGlider.SmallBallastWeightMass,
-                ixbevoGlider.MaxFrontBallastWeights, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
-                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.Remarks, ixbevoGlider.ImageSource, ixbevoGlider.ChangeableBallastMass);
+                ixbevoGlider.ComputeCockpitMass, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
+                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
             return new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(model.CurrentPage,
                 model.FrontSeatMass, model.RearSeatMass, model.SelectedGlider, gliders,
                 model.CgPosition), Cmd.ofMsg(Msg.UpdateCG));
@@ -236,17 +236,17 @@ namespace Melraro
             var count = frontBallastSmallWeight.item;
             Models.Model.Glider ixbevoGlider = model.GlidersToChoose[index];
             Models.Model.Glider glider = new Models.Model.Glider(ixbevoGlider.Name, ixbevoGlider.Registration, ixbevoGlider.NumSeats, ixbevoGlider.EmptyMass,
-                ixbevoGlider.MaxTakeOffMass, ixbevoGlider.MaxNonLiftingPartsMass, ixbevoGlider.MinCockpitLoad, ixbevoGlider.MaxCockpitLoad,
-                ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxRearSeatLoad, ixbevoGlider.MaxBaggageMass, ixbevoGlider.EmptyMassArm,
+                ixbevoGlider.MinFrontSeatLoad, ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxCockpitLoad, ixbevoGlider.MaxTakeOffMass,
+                ixbevoGlider.MaxFrontBallastMass, ixbevoGlider.MaxBaggageMass, ixbevoGlider.MaxTrimBallastMass, ixbevoGlider.EmptyMassArm,
                 ixbevoGlider.FrontBallastArm, ixbevoGlider.FrontSeatArm, ixbevoGlider.RearSeatArm, ixbevoGlider.BaggageArm,
-                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.Datum, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
-                ixbevoGlider.StallSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.NeverExceedSpeed, ixbevoGlider.RoughAirSpeed,
-                ixbevoGlider.AerotowSpeed, ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.BestGlideRatio, ixbevoGlider.BestGlideSpeed,
-                ixbevoGlider.MinSinkRate, ixbevoGlider.MinSinkSpeed, ixbevoGlider.FrontBallastBigWeights, count,
+                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.CgLimits, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
+                ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.AerotowSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.RoughAirSpeed,
+                ixbevoGlider.NeverExceedSpeed, ixbevoGlider.LandingGearSpeed, ixbevoGlider.StallSpeed, ixbevoGlider.MinSink,
+                ixbevoGlider.BestGlide, ixbevoGlider.ApproachSpeed, ixbevoGlider.FrontBallastBigWeights, count,
                 ixbevoGlider.TailBallastBigWeights, ixbevoGlider.TailBallastSmallWeights, ixbevoGlider.BallastBoxWeightsValid,
                 ixbevoGlider.ChangeableBallastArm, ixbevoGlider.BigBallastWeightMass, ixbevoGlider.SmallBallastWeightMass,
-                ixbevoGlider.MaxFrontBallastWeights, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
-                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.Remarks, ixbevoGlider.ImageSource, ixbevoGlider.ChangeableBallastMass);
+                ixbevoGlider.ComputeCockpitMass, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
+                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
 
             // The check runs on the glider with the new small front count.
             var boolBBal = checkIfBallastBoxWeightsValid(glider);
@@ -262,17 +262,17 @@ namespace Melraro
 
             Models.Model.Glider[] gliders = model.GlidersToChoose;
             gliders[index] = new Models.Model.Glider(ixbevoGlider.Name, ixbevoGlider.Registration, ixbevoGlider.NumSeats, ixbevoGlider.EmptyMass,
-                ixbevoGlider.MaxTakeOffMass, ixbevoGlider.MaxNonLiftingPartsMass, ixbevoGlider.MinCockpitLoad, ixbevoGlider.MaxCockpitLoad,
-                ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxRearSeatLoad, ixbevoGlider.MaxBaggageMass, ixbevoGlider.EmptyMassArm,
+                ixbevoGlider.MinFrontSeatLoad, ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxCockpitLoad, ixbevoGlider.MaxTakeOffMass,
+                ixbevoGlider.MaxFrontBallastMass, ixbevoGlider.MaxBaggageMass, ixbevoGlider.MaxTrimBallastMass, ixbevoGlider.EmptyMassArm,
                 ixbevoGlider.FrontBallastArm, ixbevoGlider.FrontSeatArm, ixbevoGlider.RearSeatArm, ixbevoGlider.BaggageArm,
-                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.Datum, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
-                ixbevoGlider.StallSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.NeverExceedSpeed, ixbevoGlider.RoughAirSpeed,
-                ixbevoGlider.AerotowSpeed, ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.BestGlideRatio, ixbevoGlider.BestGlideSpeed,
-                ixbevoGlider.MinSinkRate, ixbevoGlider.MinSinkSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
+                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.CgLimits, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
+                ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.AerotowSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.RoughAirSpeed,
+                ixbevoGlider.NeverExceedSpeed, ixbevoGlider.LandingGearSpeed, ixbevoGlider.StallSpeed, ixbevoGlider.MinSink,
+                ixbevoGlider.BestGlide, ixbevoGlider.ApproachSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
                 ixbevoGlider.TailBallastBigWeights, ixbevoGlider.TailBallastSmallWeights, boolBBal,
                 ixbevoGlider.ChangeableBallastArm, ixbevoGlider.BigBallastWeightMass, ixbevoGlider.SmallBallastWeightMass,
-                ixbevoGlider.MaxFrontBallastWeights, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
-                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.Remarks, ixbevoGlider.ImageSource, ixbevoGlider.ChangeableBallastMass);
+                ixbevoGlider.ComputeCockpitMass, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
+                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
             return new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(model.CurrentPage,
                 model.FrontSeatMass, model.RearSeatMass, model.SelectedGlider, gliders,
                 model.CgPosition), Cmd.ofMsg(Msg.UpdateCG));
@@ -289,17 +289,17 @@ namespace Melraro
             var count = frontBallastBigWeight.item;
             Models.Model.Glider ixbevoGlider = model.GlidersToChoose[index];
             Models.Model.Glider glider = new Models.Model.Glider(ixbevoGlider.Name, ixbevoGlider.Registration, ixbevoGlider.NumSeats, ixbevoGlider.EmptyMass,
-                ixbevoGlider.MaxTakeOffMass, ixbevoGlider.MaxNonLiftingPartsMass, ixbevoGlider.MinCockpitLoad, ixbevoGlider.MaxCockpitLoad,
-                ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxRearSeatLoad, ixbevoGlider.MaxBaggageMass, ixbevoGlider.EmptyMassArm,
+                ixbevoGlider.MinFrontSeatLoad, ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxCockpitLoad, ixbevoGlider.MaxTakeOffMass,
+                ixbevoGlider.MaxFrontBallastMass, ixbevoGlider.MaxBaggageMass, ixbevoGlider.MaxTrimBallastMass, ixbevoGlider.EmptyMassArm,
                 ixbevoGlider.FrontBallastArm, ixbevoGlider.FrontSeatArm, ixbevoGlider.RearSeatArm, ixbevoGlider.BaggageArm,
-                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.Datum, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
-                ixbevoGlider.StallSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.NeverExceedSpeed, ixbevoGlider.RoughAirSpeed,
-                ixbevoGlider.AerotowSpeed, ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.BestGlideRatio, ixbevoGlider.BestGlideSpeed,
-                ixbevoGlider.MinSinkRate, ixbevoGlider.MinSinkSpeed, count, ixbevoGlider.FrontBallastSmallWeights,
+                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.CgLimits, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
+                ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.AerotowSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.RoughAirSpeed,
+                ixbevoGlider.NeverExceedSpeed, ixbevoGlider.LandingGearSpeed, ixbevoGlider.StallSpeed, ixbevoGlider.MinSink,
+                ixbevoGlider.BestGlide, ixbevoGlider.ApproachSpeed, count, ixbevoGlider.FrontBallastSmallWeights,
                 ixbevoGlider.TailBallastBigWeights, ixbevoGlider.TailBallastSmallWeights, ixbevoGlider.BallastBoxWeightsValid,
                 ixbevoGlider.ChangeableBallastArm, ixbevoGlider.BigBallastWeightMass, ixbevoGlider.SmallBallastWeightMass,
-                ixbevoGlider.MaxFrontBallastWeights, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
-                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.Remarks, ixbevoGlider.ImageSource, ixbevoGlider.ChangeableBallastMass);
+                ixbevoGlider.ComputeCockpitMass, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
+                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
 
             // The check runs on the glider with the new big front count.
             var boolBBal = checkIfBallastBoxWeightsValid(glider);
@@ -315,17 +315,17 @@ namespace Melraro
 
             Models.Model.Glider[] gliders = model.GlidersToChoose;
             gliders[index] = new Models.Model.Glider(ixbevoGlider.Name, ixbevoGlider.Registration, ixbevoGlider.NumSeats, ixbevoGlider.EmptyMass,
-                ixbevoGlider.MaxTakeOffMass, ixbevoGlider.MaxNonLiftingPartsMass, ixbevoGlider.MinCockpitLoad, ixbevoGlider.MaxCockpitLoad,
-                ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxRearSeatLoad, ixbevoGlider.MaxBaggageMass, ixbevoGlider.EmptyMassArm,
+                ixbevoGlider.MinFrontSeatLoad, ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxCockpitLoad, ixbevoGlider.MaxTakeOffMass,
+                ixbevoGlider.MaxFrontBallastMass, ixbevoGlider.MaxBaggageMass, ixbevoGlider.MaxTrimBallastMass, ixbevoGlider.EmptyMassArm,
                 ixbevoGlider.FrontBallastArm, ixbevoGlider.FrontSeatArm, ixbevoGlider.RearSeatArm, ixbevoGlider.BaggageArm,
-                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.Datum, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
-                ixbevoGlider.StallSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.NeverExceedSpeed, ixbevoGlider.RoughAirSpeed,
-                ixbevoGlider.AerotowSpeed, ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.BestGlideRatio, ixbevoGlider.BestGlideSpeed,
-                ixbevoGlider.MinSinkRate, ixbevoGlider.MinSinkSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
+                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.CgLimits, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
+                ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.AerotowSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.RoughAirSpeed,
+                ixbevoGlider.NeverExceedSpeed, ixbevoGlider.LandingGearSpeed, ixbevoGlider.StallSpeed, ixbevoGlider.MinSink,
+                ixbevoGlider.BestGlide, ixbevoGlider.ApproachSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
                 ixbevoGlider.TailBallastBigWeights, ixbevoGlider.TailBallastSmallWeights, boolBBal,
                 ixbevoGlider.ChangeableBallastArm, ixbevoGlider.BigBallastWeightMass, ixbevoGlider.SmallBallastWeightMass,
-                ixbevoGlider.MaxFrontBallastWeights, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
-                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.Remarks, ixbevoGlider.ImageSource, ixbevoGlider.ChangeableBallastMass);
+                ixbevoGlider.ComputeCockpitMass, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
+                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
             return new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(model.CurrentPage,
                 model.FrontSeatMass, model.RearSeatMass, model.SelectedGlider, gliders,
                 model.CgPosition), Cmd.ofMsg(Msg.UpdateCG));
@@ -343,17 +343,17 @@ namespace Melraro
             Models.Model.Glider ixbevoGlider = model.GlidersToChoose[index];
             var newMass = toMass(txt);
             Models.Model.Glider glider = new Models.Model.Glider(ixbevoGlider.Name, ixbevoGlider.Registration, ixbevoGlider.NumSeats, ixbevoGlider.EmptyMass,
-                ixbevoGlider.MaxTakeOffMass, ixbevoGlider.MaxNonLiftingPartsMass, ixbevoGlider.MinCockpitLoad, ixbevoGlider.MaxCockpitLoad,
-                ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxRearSeatLoad, ixbevoGlider.MaxBaggageMass, ixbevoGlider.EmptyMassArm,
+                ixbevoGlider.MinFrontSeatLoad, ixbevoGlider.MaxFrontSeatLoad, ixbevoGlider.MaxCockpitLoad, ixbevoGlider.MaxTakeOffMass,
+                ixbevoGlider.MaxFrontBallastMass, ixbevoGlider.MaxBaggageMass, ixbevoGlider.MaxTrimBallastMass, ixbevoGlider.EmptyMassArm,
                 ixbevoGlider.FrontBallastArm, ixbevoGlider.FrontSeatArm, ixbevoGlider.RearSeatArm, ixbevoGlider.BaggageArm,
-                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.Datum, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
-                ixbevoGlider.StallSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.NeverExceedSpeed, ixbevoGlider.RoughAirSpeed,
-                ixbevoGlider.AerotowSpeed, ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.BestGlideRatio, ixbevoGlider.BestGlideSpeed,
-                ixbevoGlider.MinSinkRate, ixbevoGlider.MinSinkSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
+                ixbevoGlider.ForwardCgLimit, ixbevoGlider.RearCgLimit, ixbevoGlider.CgLimits, ixbevoGlider.FixedMass, ixbevoGlider.FixedMoment,
+                ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.AerotowSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.RoughAirSpeed,
+                ixbevoGlider.NeverExceedSpeed, ixbevoGlider.LandingGearSpeed, ixbevoGlider.StallSpeed, ixbevoGlider.MinSink,
+                ixbevoGlider.BestGlide, ixbevoGlider.ApproachSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
                 ixbevoGlider.TailBallastBigWeights, ixbevoGlider.TailBallastSmallWeights, ixbevoGlider.BallastBoxWeightsValid,
                 ixbevoGlider.ChangeableBallastArm, ixbevoGlider.BigBallastWeightMass, ixbevoGlider.SmallBallastWeightMass,
-                ixbevoGlider.MaxFrontBallastWeights, ixbevoGlider.MaxTailBallastWeights, newMass, ixbevoGlider.BaggageMass,
-                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.Remarks, ixbevoGlider.ImageSource, ixbevoGlider.ChangeableBallastMass);
+                ixbevoGlider.ComputeCockpitMass, ixbevoGlider.MaxTailBallastWeights, newMass, ixbevoGlider.BaggageMass,
+                ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
             Models.Model.Glider[] gliders = model.GlidersToChoose;
             gliders[index] = glider;
             return new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(model.CurrentPage,

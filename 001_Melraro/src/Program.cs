@@ -17,7 +17,7 @@ namespace Melraro
             // Sums the two ballast counts at 2.4 and 1.2 per unit, then multiplies by 2.2046 to
             // convert kilograms to pounds. Example: 2 big and 1 small give (4.8 + 1.2) * 2.2046 =
             // 13.2276.
-            double total = (currentGliderModel.BigBallastUnits * 2.4 + currentGliderModel.SmallBallastUnits * 1.2) * 2.2046;
+            double total = (currentGliderModel.FrontBallastBigWeights * 2.4 + currentGliderModel.FrontBallastSmallWeights * 1.2) * 2.2046;
             // Invariant culture with two decimals keeps the separator a dot on every device, so
             // 13.2276 shows as "13.23".
             string totalText = total.ToString("F2", CultureInfo.InvariantCulture);
@@ -57,12 +57,12 @@ namespace Melraro
             string selectedText;
             Color selectedColor;
             // Both checks are strict, so a value exactly on either limit counts as in range.
-            if (model.WeightAndBalance * 10.0 < forwardLimit)
+            if (model.CgPosition * 10.0 < forwardLimit)
             {
                 selectedText = "Outside range - nose heavy";
                 selectedColor = Color.Red;
             }
-            else if (model.WeightAndBalance * 10.0 > aftLimit)
+            else if (model.CgPosition * 10.0 > aftLimit)
             {
                 selectedText = "Outside range - tail heavy";
                 selectedColor = Color.Red;
@@ -85,7 +85,7 @@ namespace Melraro
             attribs.Add(ViewAttributes.MinimumMaximumAttribKey, new Tuple<double, double>(forwardLimit, aftLimit));
             attribs.Add(ViewAttributes.MinimumTrackColorAttribKey, Color.White);
             attribs.Add(ViewAttributes.ThumbColorAttribKey, Color.Yellow);
-            attribs.Add(ViewAttributes.SliderValueAttribKey, model.WeightAndBalance * 10.0);
+            attribs.Add(ViewAttributes.SliderValueAttribKey, model.CgPosition * 10.0);
 
             ViewElement slider = ViewElement.Create<Slider>(
                 new SliderFactory(),

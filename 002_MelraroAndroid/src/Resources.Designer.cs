@@ -2,7 +2,6 @@
 
 namespace Melraro.Android
 {
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "12.2.8.165")]
 	public partial class Resources
 	{
 		static Resources()

@@ -68,10 +68,10 @@ namespace Melraro.Models
                 FSharpOption<double>.Some(0.0),
                 FSharpOption<double>.Some(0.0));
             Dg1000TwentyMeter = def_glider;
-            // Sums f, b, Pilot1_Cg and Passenger2_Cg; reading Passenger2_Cg.Value throws when that
-            // option is None. For example 90 + 60 + 0 + 0 gives 150.
+            // The cockpit load is the sum of the two seat masses f and b. For example 90 + 60 gives
+            // 150.
             Dg1000TwentyMeter.ComputeCockpitMass = FuncConvert.FromFunc<double, double, Model.Glider, double>(
-                (f, b, g) => f + b + g.Pilot1_Cg + g.Passenger2_Cg.Value);
+                (f, b, g) => f + b);
         }
     }
 }

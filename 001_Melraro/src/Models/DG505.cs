@@ -67,10 +67,9 @@ namespace Melraro.Models
                 FSharpOption<double>.Some(0.0),
                 FSharpOption<double>.Some(0.0));
             Dg505TwentyMeter = def_glider;
-            // Adds both input masses plus Pilot1_Cg and Passenger2_Cg. Passenger2_Cg.Value throws
-            // if that option is None; for example 80 + 70 + 1 + 2 gives 153.
+            // Adds both seat masses f and b; for example 80 + 70 gives 150.
             Dg505TwentyMeter.ComputeCockpitMass = FuncConvert.FromFunc<double, double, Model.Glider, double>(
-                (f, b, g) => f + b + g.Pilot1_Cg + g.Passenger2_Cg.Value);
+                (f, b, g) => f + b);
         }
     }
 }

@@ -64,10 +64,10 @@ namespace Melraro.Models
                 FSharpOption<double>.Some(0.0),
                 FSharpOption<double>.None);
             discus_cs = def_glider;
-            // The second input b is ignored for this single-seater. The sum still reads
-            // Passenger2_Cg.Value, which throws if that option is None.
+            // The second input b is ignored for this single-seater, so the cockpit load is the
+            // front seat mass f.
             discus_cs.ComputeCockpitMass = FuncConvert.FromFunc<double, double, Model.Glider, double>(
-                (f, b, g) => f + g.Pilot1_Cg + g.Passenger2_Cg.Value);
+                (f, b, g) => f);
         }
     }
 }

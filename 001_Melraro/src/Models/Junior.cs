@@ -65,10 +65,10 @@ namespace Melraro.Models
                 FSharpOption<double>.None,
                 FSharpOption<double>.None);
             junior = def_glider;
-            // Only f and the two stored values are summed; b is ignored. Passenger2_Cg.Value
-            // throws if it is None. For example 85 + 0 + 0 gives 85.
+            // The cockpit load is the front seat mass f alone; b is ignored on this single-seater.
+            // For example f = 85 gives 85.
             junior.ComputeCockpitMass = FuncConvert.FromFunc<double, double, Model.Glider, double>(
-                (f, b, g) => f + g.Pilot1_Cg + g.Passenger2_Cg.Value);
+                (f, b, g) => f);
         }
     }
 }

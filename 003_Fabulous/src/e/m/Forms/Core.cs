@@ -4,6 +4,8 @@ namespace e.m.Forms
     {
         internal sealed partial class aus : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
         {
+            public Xamarin.Forms.WebView target;
+
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
             internal aus(Xamarin.Forms.WebView target) {
                 // The WebView is read again on every Invoke. If the field is null by then, the
@@ -790,6 +792,18 @@ namespace e.m.Forms
         internal sealed partial class awb : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.WebNavigatingEventArgs>, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
+
+            [System.Diagnostics.DebuggerNonUserCodeAttribute]
+            internal awb(Xamarin.Forms.WebView target) {
+                this.target = target;
+            }
+
+            public override Microsoft.FSharp.Core.Unit
+             Invoke(System.EventHandler<Xamarin.Forms.WebNavigatingEventArgs> eventDelegate) {
+                target.Navigating += eventDelegate;
+
+                return null;
+            }
         }
     }
 }

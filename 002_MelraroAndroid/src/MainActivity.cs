@@ -1,0 +1,18 @@
+using Android.App;
+using Android.OS;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+namespace Melraro.Android
+{
+	[Activity(Label = "Melraro", MainLauncher = true)]
+	public class MainActivity : FormsAppCompatActivity
+	{
+		protected override void OnCreate(Bundle bundle)
+		{
+			base.OnCreate(bundle);
+			Forms.Init(this, bundle);
+			LoadApplication(new App());
+		}
+	}
+}
