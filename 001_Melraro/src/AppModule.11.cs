@@ -513,7 +513,7 @@ namespace Melraro
 
         /// <summary>
         /// Deferred builder for the CG summary block. It captures the model and the pass/fail text
-        /// when it is created, and reads model.ot only when it is invoked.
+        /// when it is created, and reads model.CgPosition only when it is invoked.
         /// </summary>
         [Serializable]
         internal sealed class CgSummaryViewFactory : FSharpFunc<Unit, IEnumerable<ViewElement>>
@@ -529,8 +529,8 @@ namespace Melraro
 
             public override IEnumerable<ViewElement> Invoke(Unit unitVar)
             {
-                // model.ot is multiplied by 10 before rounding, so the result reads in
-                // millimetres. For example, an ot of 312.46 gives 3124.6, which rounds to 3125.
+                // model.CgPosition is multiplied by 10 before rounding, so the result reads in
+                // millimetres. For example, a CgPosition of 312.46 gives 3124.6, which rounds to 3125.
                 // Math.Round uses banker's rounding, so an exact .5 goes to the even neighbour:
                 // 3124.5 becomes 3124 and 3125.5 becomes 3126.
                 double cg = Math.Round(model.CgPosition * 10d);

@@ -57,8 +57,8 @@ namespace Melraro
                         {
                             throw new ArgumentNullException("array");
                         }
-                        // Each picker entry is pm and pl joined by " - ". Entry i lines up with
-                        // os[i], so the selected index can be used directly as an index into os.
+                        // Each picker entry is Registration and Name joined by " - ". Entry i lines up with
+                        // GlidersToChoose[i], so the selected index can be used directly as an index into GlidersToChoose.
                         string[] gliderNames = new string[gliders.Length];
                         for (int i = 0; i < gliderNames.Length; i++)
                         {
@@ -72,8 +72,8 @@ namespace Melraro
                         builder = new AttributesBuilder(5);
                         builder.Add<Xamarin.Forms.FontAttributes>(Fabulous.XamarinForms.ViewAttributes.FontAttributesAttribKey, Xamarin.Forms.FontAttributes.Bold);
                         builder.Add<string[]>(Fabulous.XamarinForms.ViewAttributes.PickerItemsSourceAttribKey, Microsoft.FSharp.Collections.ArrayModule.OfList<string>(list));
-                        // The same index drives the picker's selection and every os[index] lookup
-                        // in the next step. It must be a valid position in os.
+                        // The same index drives the picker's selection and every GlidersToChoose[index] lookup
+                        // in the next step. It must be a valid position in GlidersToChoose.
                         builder.Add<int>(Fabulous.XamarinForms.ViewAttributes.SelectedIndexAttribKey, this.index);
                         builder.Add<string>(Fabulous.XamarinForms.ViewAttributes.TitleAttribKey, "Select Glider");
                         // Each selection change is sent through dispatch. This lets the model pick
@@ -85,7 +85,7 @@ namespace Melraro
                     }
 
                     // Fourth element: the details label. Its text is built from the glider at
-                    // os[index].
+                    // GlidersToChoose[index].
                     case 2:
                     {
                         // The index is read as a glider kind for choosing a layout below. Any
@@ -109,7 +109,7 @@ namespace Melraro
                         {
                             this.model.GlidersToChoose[this.index].RoughAirSpeed
                         }, (Type[])null));
-                        // ql is optional. When it is absent, the whole line, including its leading
+                        // LandingGearSpeed is optional. When it is absent, the whole line, including its leading
                         // tab and trailing newline, collapses to an empty string, so no blank row
                         // appears.
                         string landingGearSpeed = ((this.model.GlidersToChoose[this.index].LandingGearSpeed != null) ? Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("\tVlo %P() kt (Max Landing Gear Speed)\n", new object[]
@@ -132,7 +132,7 @@ namespace Melraro
                             landingGearSpeed,
                             neverExceedSpeed
                         }, (Type[])null));
-                        // qm pairs the stall speed with the weight it applies to. That weight is
+                        // StallSpeed pairs the stall speed with the weight it applies to. That weight is
                         // reused in the performance heading.
                         Melraro.Models.Model.Stall stall = this.model.GlidersToChoose[this.index].StallSpeed;
                         double stallSpeed = stall.item1;

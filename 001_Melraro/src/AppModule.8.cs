@@ -67,7 +67,7 @@ namespace Melraro
 							for (int i = 0; i < gliderNames.Length; i++)
 							{
 								Melraro.Models.Model.Glider glider = gliders[i];
-								// Each picker entry joins pm and pl with " - ". Entries keep the
+								// Each picker entry joins Registration and Name with " - ". Entries keep the
 								// array order, so index maps back to the same glider.
 								gliderNames[i] = glider.Registration + " - " + glider.Name;
 							}
@@ -100,9 +100,9 @@ namespace Melraro
 						}
 						case 4:
 						{
-							// Calls the glider's curried load function qy with front weight, rear
+							// Calls the glider's curried load function ComputeCockpitMass with front weight, rear
 							// weight and the glider itself. The result turns the row red only when
-							// it is strictly above pr.
+							// it is strictly above MaxCockpitLoad.
 							double cockpitLoadInLb = FSharpFunc<double, double>.InvokeFast<Melraro.Models.Model.Glider, double>(currentGliderModel.ComputeCockpitMass, model.FrontSeatMass, model.RearSeatMass, currentGliderModel);
 							Xamarin.Forms.Color cockpitLoadStatus;
 							if (cockpitLoadInLb <= currentGliderModel.MaxCockpitLoad)
@@ -145,8 +145,8 @@ namespace Melraro
 						case 5:
 						{
 							Xamarin.Forms.Color frontBallastLoadStatus;
-							// A glider with no front ballast limit in pt never marks ballast red,
-							// whatever ra holds.
+							// A glider with no front ballast limit in MaxFrontBallastMass never marks ballast red,
+							// whatever FrontBallastMass holds.
 							FSharpOption<double> maxFrontLoad = currentGliderModel.MaxFrontBallastMass;
 							if (maxFrontLoad == null)
 							{
@@ -257,7 +257,7 @@ namespace Melraro
 								invalid_input_for_2_seater = false;
 							}
 							this.invalid_input_for_2_seater = invalid_input_for_2_seater;
-							// Ballast is required when the front seat is below the minimum in pp.
+							// Ballast is required when the front seat is below the minimum in MinFrontSeatLoad.
 							// On a two-seater this applies only when the rear seat is empty, since
 							// a rear occupant is treated as removing the need.
 							bool frontBallastRequired;
@@ -279,7 +279,7 @@ namespace Melraro
 								frontBallastRequiredAndNotPresent = false;
 							}
 							this.frontBallastRequiredAndNotPresent = frontBallastRequiredAndNotPresent;
-							// Red wins over orange: the seat is red when over pq, under 1, or
+							// Red wins over orange: the seat is red when over MaxFrontSeatLoad, under 1, or
 							// missing required ballast. Orange only marks a single-seater pilot
 							// under 70 who is otherwise within limits.
 							Xamarin.Forms.Color frontSeatLoadStatus;
@@ -483,7 +483,7 @@ namespace Melraro
 								Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.Dispose<IEnumerator<ViewElement>>(this.enum4);
 								this.enum4 = null;
 							}
-							// Baggage turns red only when rb is strictly above the limit pu. An
+							// Baggage turns red only when BaggageMass is strictly above the limit MaxBaggageMass. An
 							// equal value stays white.
 							Xamarin.Forms.Color baggageLoadStatus;
 							if (currentGliderModel.BaggageMass <= currentGliderModel.MaxBaggageMass)
@@ -522,7 +522,7 @@ namespace Melraro
 							this.current = ViewElement.Create<Xamarin.Forms.StackLayout>(new BaggageRowFactory(), new BaggageRowUpdater(), new BaggageRowEvents(), attributes12);
 							return 1;
 						}
-						// On a single-seater, the slider is shown only when qu is set and no
+						// On a single-seater, the slider is shown only when BallastBoxWeightsValid is set and no
 						// front-ballast, seat, cockpit or baggage status is red. On a two-seater,
 						// it is hidden only when the front seat is empty.
 						case 20:
