@@ -18,16 +18,21 @@ namespace Melraro
         }
 
         /// <summary>
-        /// Front box mass in pounds: big weights of 2.4 kg and small ones of 1.2 kg.
+        /// A ballast box's mass in pounds: big weights of 2.4 kg and small ones of 1.2 kg.
         /// </summary>
+        internal static double ballastBoxMass(int bigWeights, int smallWeights)
+        {
+            return (bigWeights * 2.4 + smallWeights * 1.2) * 2.2046;
+        }
+
         internal static double frontBallastBoxMass(Glider glider)
         {
-            return (glider.FrontBallastBigWeights * 2.4 + glider.FrontBallastSmallWeights * 1.2) * 2.2046;
+            return ballastBoxMass(glider.FrontBallastBigWeights, glider.FrontBallastSmallWeights);
         }
 
         internal static double tailBallastBoxMass(Glider glider)
         {
-            return (glider.TailBallastBigWeights * 2.4 + glider.TailBallastSmallWeights * 1.2) * 2.2046;
+            return ballastBoxMass(glider.TailBallastBigWeights, glider.TailBallastSmallWeights);
         }
 
         /// <summary>

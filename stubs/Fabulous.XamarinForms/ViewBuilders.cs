@@ -50,6 +50,16 @@ namespace Fabulous.XamarinForms
             return element.IsSome ? element.Value.TryGetAttribute(key) : FSharpValueOption<T>.None;
         }
 
+        private static T Or<T>(FSharpValueOption<T> value, T absent)
+        {
+            return value.IsSome ? value.Value : absent;
+        }
+
+        private static Command ToCommand(FSharpFunc<Unit, Unit> f)
+        {
+            return f == null ? null : new Command(() => f.Invoke(null));
+        }
+
         /// <summary>Sets the attribute when curr's value differs from prev's; resets it when curr drops it.</summary>
         private static void Set<T>(FSharpValueOption<ViewElement> prev, ViewElement curr, AttributeKey<T> key, Action<T> set, T reset = default)
         {
@@ -67,10 +77,7 @@ namespace Fabulous.XamarinForms
             if (curr == null)
                 return null;
             if (prev != null && target != null && prev.TargetType == curr.TargetType)
-            {
-                if (!ReferenceEquals(prev, curr))
-                    curr.UpdateIncremental(prev, target);
-            }
+                curr.UpdateIncremental(prev, target);
             else
                 target = curr.Create();
             curr.UpdateAttachedProperties(prev == null ? FSharpValueOption<ViewElement>.None : FSharpValueOption<ViewElement>.Some(prev), target);
@@ -79,8 +86,8 @@ namespace Fabulous.XamarinForms
 
         private static void Children<T>(FSharpValueOption<ViewElement> prev, ViewElement curr, AttributeKey<ViewElement[]> key, IList<T> target)
         {
-            ViewElement[] p = Get(prev, key).IsSome ? Get(prev, key).Value : Array.Empty<ViewElement>();
-            ViewElement[] c = curr.TryGetAttribute(key).IsSome ? curr.TryGetAttribute(key).Value : Array.Empty<ViewElement>();
+            ViewElement[] p = Or(Get(prev, key), Array.Empty<ViewElement>());
+            ViewElement[] c = Or(curr.TryGetAttribute(key), Array.Empty<ViewElement>());
             for (int i = 0; i < c.Length; i++)
             {
                 bool exists = i < target.Count && i < p.Length;
@@ -96,9 +103,7 @@ namespace Fabulous.XamarinForms
 
         private static void Content(FSharpValueOption<ViewElement> prev, ViewElement curr, AttributeKey<ViewElement> key, object target, Action<object> set)
         {
-            ViewElement p = Get(prev, key).IsSome ? Get(prev, key).Value : null;
-            ViewElement c = curr.TryGetAttribute(key).IsSome ? curr.TryGetAttribute(key).Value : null;
-            object content = Child(p, c, p == null ? null : target);
+            object content = Child(Or(Get(prev, key), null), Or(curr.TryGetAttribute(key), null), target);
             if (!ReferenceEquals(content, target))
                 set(content);
         }
@@ -177,7 +182,7 @@ namespace Fabulous.XamarinForms
             Set(prev, curr, ViewAttributes.TextAttribKey, v => target.Text = v);
             Set(prev, curr, ViewAttributes.TextColorAttribKey, v => target.TextColor = v, Color.Default);
             Set(prev, curr, ViewAttributes.ButtonCornerRadiusAttribKey, v => target.CornerRadius = v, -1);
-            Set(prev, curr, ViewAttributes.CommandAttribKey, v => target.Command = v == null ? null : new Command(() => v.Invoke(null)));
+            Set(prev, curr, ViewAttributes.CommandAttribKey, v => target.Command = ToCommand(v));
         }
 
         public static void UpdateEntry(FSharpValueOption<ViewElement> prev, ViewElement curr, Entry target)
@@ -242,14 +247,14 @@ namespace Fabulous.XamarinForms
         public static void UpdateToolbarItem(FSharpValueOption<ViewElement> prev, ViewElement curr, ToolbarItem target)
         {
             Set(prev, curr, ViewAttributes.TextAttribKey, v => target.Text = v);
-            Set(prev, curr, ViewAttributes.CommandAttribKey, v => target.Command = v == null ? null : new Command(() => v.Invoke(null)));
+            Set(prev, curr, ViewAttributes.CommandAttribKey, v => target.Command = ToCommand(v));
         }
 
         /// <summary>Keeps the pages of the navigation stack in line with the Pages attribute.</summary>
         public static void UpdateNavigationPage(FSharpValueOption<ViewElement> prev, ViewElement curr, NavigationPage target)
         {
-            ViewElement[] p = Get(prev, ViewAttributes.PagesAttribKey).IsSome ? Get(prev, ViewAttributes.PagesAttribKey).Value : Array.Empty<ViewElement>();
-            ViewElement[] c = curr.TryGetAttribute(ViewAttributes.PagesAttribKey).IsSome ? curr.TryGetAttribute(ViewAttributes.PagesAttribKey).Value : Array.Empty<ViewElement>();
+            ViewElement[] p = Or(Get(prev, ViewAttributes.PagesAttribKey), Array.Empty<ViewElement>());
+            ViewElement[] c = Or(curr.TryGetAttribute(ViewAttributes.PagesAttribKey), Array.Empty<ViewElement>());
             for (int i = 0; i < c.Length; i++)
             {
                 IReadOnlyList<Page> stack = target.Navigation.NavigationStack;
