@@ -406,7 +406,7 @@ namespace Melraro
 
         /// <summary>
         /// Reducer for every message. The index is taken from the glider selected before this
-        /// message is applied. GliderSelected does not use it, and the follow-up UpdateCG reads the
+        /// message is applied. The glider choices do not use it, and the follow-up UpdateCG reads the
         /// new selection.
         /// </summary>
         public static Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>> update(Msg msg, Model model)
@@ -439,9 +439,8 @@ namespace Melraro
                     return result;
                 }
 
-                // This changes the selection like GliderSelected but queues no CG update.
-                // CgPosition keeps the value computed for the previous glider until another
-                // message triggers UpdateCG.
+                // Choosing a glider on the Flight Parameters page changes the selection as
+                // GliderSelected does and queues UpdateCG too, so the CG follows the new glider.
                 case (Msg.Tags.GliderInfoSelected):
                 {
                     var gliderInfoSelected = (Msg.GliderInfoSelected) msg;
@@ -449,7 +448,7 @@ namespace Melraro
                     var result = new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(
                             model.CurrentPage, model.FrontSeatMass, model.RearSeatMass, selectGlider, model.GlidersToChoose,
                             model.CgPosition),
-                        FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>.Empty);
+                        Cmd.ofMsg(Msg.UpdateCG));
                     return result;
                 }
                 case (Msg.Tags.UpdateCG):

@@ -202,8 +202,10 @@ namespace Fabulous.XamarinForms
             UpdateView(prev, curr, target);
             Set(prev, curr, ViewAttributes.TitleAttribKey, v => target.Title = v);
             Set(prev, curr, ViewAttributes.FontAttributesAttribKey, v => target.FontAttributes = v, FontAttributes.None);
-            Set(prev, curr, ViewAttributes.PickerItemsSourceAttribKey, v => target.ItemsSource = v);
-            Set(prev, curr, ViewAttributes.SelectedIndexAttribKey, v => target.SelectedIndex = v, -1);
+            // Setting the items clears the selection, so the index is then set again whatever prev held.
+            bool itemsSet = false;
+            Set(prev, curr, ViewAttributes.PickerItemsSourceAttribKey, v => { target.ItemsSource = v; itemsSet = true; });
+            Set(itemsSet ? FSharpValueOption<ViewElement>.None : prev, curr, ViewAttributes.SelectedIndexAttribKey, v => target.SelectedIndex = v, -1);
             Handler(FSharpValueOption<ViewElement>.Some(curr), ViewAttributes.SelectedIndexChangedAttribKey, h => target.SelectedIndexChanged += h);
         }
 

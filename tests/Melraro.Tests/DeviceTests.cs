@@ -56,7 +56,9 @@ namespace Melraro.Tests
             screen = Phone("pick 0 3");
             Assert.Contains("Vlo 103 kt (Max Landing Gear Speed)", screen);
             Assert.Contains("Stall 46 kt @ 45 deg", screen);
-            Assert.StartsWith("Weight and Balance\n", Phone("tap 0"));
+            screen = Phone("tap 0");
+            Assert.StartsWith("Weight and Balance\n", screen);
+            Assert.Contains("CG: 352 mm in range\n", screen);
         }
 
         [Fact]
@@ -78,10 +80,12 @@ namespace Melraro.Tests
             Assert.Contains("Front box: 5 big, 0 small = 26.46 lb", screen);
             Assert.Contains("Tail box: 0 big, 3 small = 7.94 lb", screen);
             Assert.Contains("Ballast box weights not valid [text Red]", Phone("pick 2 6"));
-            screen = Phone("pick 2 4", "tap 0");
+            screen = Phone("pick 2 2", "tap 0");
             Assert.StartsWith("Weight and Balance\n", screen);
+            Assert.Contains("Picker[0]: Select Glider: N451CH - DG-1000S (20 m)\n", screen);
             Assert.Contains("Button[1]: Ballast Box\n", screen);
-            Assert.Contains("Front box: 4 big, 0 small = 21.16 lb", screen);
+            Assert.Contains("Front box: 2 big, 0 small = 10.58 lb", screen);
+            Assert.Contains("Picker[2]: Front big weights: 2\n", Phone("tap 1"));
         }
 
         [Theory]

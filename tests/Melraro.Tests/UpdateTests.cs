@@ -66,14 +66,14 @@ namespace Melraro.Tests
         }
 
         [Fact]
-        public void GliderSelectedQueuesTheCgAndGliderInfoSelectedDoesNot()
+        public void BothGliderChoicesQueueTheCgUpdate()
         {
-            var selected = update(Msg.NewGliderSelected(IxbevoGlider.Dg505), Start(IxbevoGlider.Junior));
-            Assert.Equal(IxbevoGlider.Dg505, selected.Item1.SelectedGlider);
-            Assert.Equal(Msg.UpdateCG, Assert.Single(Sent(selected.Item2)));
-            var info = update(Msg.NewGliderInfoSelected(IxbevoGlider.Dg505), Start(IxbevoGlider.Junior));
-            Assert.Equal(IxbevoGlider.Dg505, info.Item1.SelectedGlider);
-            Assert.Empty(info.Item2);
+            foreach (var msg in new[] { Msg.NewGliderSelected(IxbevoGlider.Dg505), Msg.NewGliderInfoSelected(IxbevoGlider.Dg505) })
+            {
+                var result = update(msg, Start(IxbevoGlider.Junior));
+                Assert.Equal(IxbevoGlider.Dg505, result.Item1.SelectedGlider);
+                Assert.Equal(Msg.UpdateCG, Assert.Single(Sent(result.Item2)));
+            }
         }
 
         [Fact]
