@@ -343,7 +343,7 @@ namespace Melraro
 							}
 							else
 							{
-								showPilotWeightWarning = currentGliderModel.NumSeats.Equals(Melraro.Models.Model.NumSeatsInGlider.Two, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer) && this.pilot_in_front_and_no_passenger && model.FrontSeatMass < 70.0;
+								showPilotWeightWarning = currentGliderModel.NumSeats.Equals(Melraro.Models.Model.NumSeatsInGlider.Two, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer) && model.RearSeatMass <= 0.0 && model.FrontSeatMass < 70.0;
 							}
 							if (showPilotWeightWarning)
 							{

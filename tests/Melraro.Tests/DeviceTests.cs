@@ -101,6 +101,7 @@ namespace Melraro.Tests
 
         [Theory]
         [InlineData("Light pilot: check the trim and the front ballast [text Orange]", "type 0 5", "type 1 65")]
+        [InlineData("Light pilot: check the trim and the front ballast [text Orange]", "pick 0 3", "type 1 65", "type 2 0")]
         [InlineData("Front ballast required: front seat below 121 lb [text Red]", "type 1 100")]
         [InlineData("Front seat cannot be empty [text Red]", "pick 0 2", "type 0 ")]
         [InlineData("Data for pilot and|or passenger not valid [text Red]", "pick 0 2", "type 0 50", "type 1 50")]
