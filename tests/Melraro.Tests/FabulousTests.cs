@@ -5,7 +5,6 @@ using Microsoft.FSharp.Core;
 using Xamarin.Forms;
 using Xunit;
 using Core = Fabulous.XamarinForms.Core;
-using WebCore = e.m.Forms.Core;
 
 namespace Melraro.Tests
 {
@@ -53,10 +52,10 @@ namespace Melraro.Tests
             TestDevice.Init();
             WebView webView = new WebView();
             int navigated = 0, navigating = 0, back = 0;
-            EventHandler<WebNavigatedEventArgs> onNavigated = new WebCore.avc().Invoke(
+            EventHandler<WebNavigatedEventArgs> onNavigated = new Core.CreateNavigatedHandler().Invoke(
                 FuncConvert.FromFunc<object, FSharpFunc<WebNavigatedEventArgs, Unit>>(_ => FuncConvert.FromAction<WebNavigatedEventArgs>(a => navigated++)));
             EventHandler<WebNavigatingEventArgs> onNavigating = (s, a) => navigating++;
-            EventHandler onBack = new WebCore.auu().Invoke(
+            EventHandler onBack = new Core.CreateGoBackRequestedHandler().Invoke(
                 FuncConvert.FromFunc<object, FSharpFunc<EventArgs, Unit>>(_ => FuncConvert.FromAction<EventArgs>(a => back++)));
             void Raise()
             {
@@ -65,13 +64,13 @@ namespace Melraro.Tests
                 webView.GoBack();
             }
 
-            new WebCore.auz(webView).Invoke(onNavigated);
-            new WebCore.awb(webView).Invoke(onNavigating);
-            new WebCore.avp(webView).Invoke(onBack);
+            new Core.AddNavigatedHandler(webView).Invoke(onNavigated);
+            new Core.AddNavigatingHandler2(webView).Invoke(onNavigating);
+            new Core.AddGoBackRequestedHandler2(webView).Invoke(onBack);
             Raise();
-            new WebCore.ava(webView).Invoke(onNavigated);
-            new WebCore.ave(webView).Invoke(onNavigating);
-            new WebCore.aus(webView).Invoke(onBack);
+            new Core.RemoveNavigatedHandler(webView).Invoke(onNavigated);
+            new Core.RemoveNavigatingHandler(webView).Invoke(onNavigating);
+            new Core.RemoveGoBackRequestedHandler(webView).Invoke(onBack);
             Raise();
             Assert.Equal((1, 1, 1), (navigated, navigating, back));
         }

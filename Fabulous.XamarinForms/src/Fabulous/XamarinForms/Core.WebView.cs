@@ -1,13 +1,13 @@
-namespace e.m.Forms
+namespace Fabulous.XamarinForms
 {
     internal static partial class Core
     {
-        internal sealed partial class aus : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
+        internal sealed partial class RemoveGoBackRequestedHandler : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal aus(Xamarin.Forms.WebView target) {
+            internal RemoveGoBackRequestedHandler(Xamarin.Forms.WebView target) {
                 // The WebView is read again on every Invoke. If the field is null by then, the
                 // event access throws NullReferenceException.
                 this.target = target;
@@ -37,7 +37,7 @@ namespace e.m.Forms
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         [System.Runtime.CompilerServices.SpecialName]
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Closure)]
-        internal sealed class aut
+        internal sealed class GoBackRequestedDelegate
         {
             /// <summary>
             /// This field is public and writable. Invoke reads it once per call, so a reassignment
@@ -46,7 +46,7 @@ namespace e.m.Forms
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback;
 
-            public aut(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback) {
+            public GoBackRequestedDelegate(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback) {
                 this.callback = callback;
             }
 
@@ -70,33 +70,34 @@ namespace e.m.Forms
 
         /// <summary>
         /// Converts a curried F# callback into an EventHandler. The converter holds no state, and
-        /// every Invoke builds a new aut.
+        /// every Invoke builds a new GoBackRequestedDelegate.
         /// </summary>
         [System.Serializable]
-        internal sealed class auu : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>>, System.EventHandler>
+        internal sealed class CreateGoBackRequestedHandler : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>>, System.EventHandler>
         {
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal auu() { }
+            internal CreateGoBackRequestedHandler() { }
 
             public override System.EventHandler Invoke(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback) {
                 // Each call returns a distinct delegate, even for the same callback, so two wraps
                 // never compare equal. Keep the returned handler if it must be detached later.
                 // Wrapping again and removing the new delegate leaves the first one attached.
-                return (new e.m.Forms.Core.aut(callback)).Invoke;
+                return (new GoBackRequestedDelegate(callback)).Invoke;
             }
         }
 
         /// <summary>
-        /// Attaches a handler to GoForwardRequested. The matching removal is auw or avu, given the
-        /// same delegate instance.
+        /// Attaches a handler to GoForwardRequested. The matching removal is
+        /// RemoveGoForwardRequestedHandler or RemoveGoForwardRequestedHandler2, given the same delegate
+        /// instance.
         /// </summary>
         [System.Serializable]
-        internal sealed class auv : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
+        internal sealed class AddGoForwardRequestedHandler : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal auv(Xamarin.Forms.WebView target) {
+            internal AddGoForwardRequestedHandler(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
@@ -113,16 +114,16 @@ namespace e.m.Forms
         }
 
         /// <summary>
-        /// Counterpart of auv. It must receive the delegate instance that was attached, not a fresh
-        /// wrap of the same callback.
+        /// Counterpart of AddGoForwardRequestedHandler. It must receive the delegate instance that was
+        /// attached, not a fresh wrap of the same callback.
         /// </summary>
         [System.Serializable]
-        internal sealed class auw : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
+        internal sealed class RemoveGoForwardRequestedHandler : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal auw(Xamarin.Forms.WebView target) {
+            internal RemoveGoForwardRequestedHandler(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
@@ -135,19 +136,19 @@ namespace e.m.Forms
         }
 
         /// <summary>
-        /// Same closure shape as aut, created by auy. The instance stays reachable for as long as
-        /// the delegate bound to it is subscribed.
+        /// Same closure shape as GoBackRequestedDelegate, created by CreateGoForwardRequestedHandler.
+        /// The instance stays reachable for as long as the delegate bound to it is subscribed.
         /// </summary>
         [System.Serializable]
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         [System.Runtime.CompilerServices.SpecialName]
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Closure)]
-        internal sealed class aux
+        internal sealed class GoForwardRequestedDelegate
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback;
 
-            public aux(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback) {
+            public GoForwardRequestedDelegate(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback) {
                 this.callback = callback;
             }
 
@@ -167,17 +168,17 @@ namespace e.m.Forms
         }
 
         /// <summary>
-        /// Wraps through aux. A new delegate is produced per call, so detaching needs the exact
-        /// instance returned here.
+        /// Wraps through GoForwardRequestedDelegate. A new delegate is produced per call, so detaching
+        /// needs the exact instance returned here.
         /// </summary>
         [System.Serializable]
-        internal sealed class auy : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>>, System.EventHandler>
+        internal sealed class CreateGoForwardRequestedHandler : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>>, System.EventHandler>
         {
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal auy() { }
+            internal CreateGoForwardRequestedHandler() { }
 
             public override System.EventHandler Invoke(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback) {
-                return (new e.m.Forms.Core.aux(callback)).Invoke;
+                return (new GoForwardRequestedDelegate(callback)).Invoke;
             }
         }
 
@@ -186,12 +187,12 @@ namespace e.m.Forms
         /// typed, so the callback needs no cast.
         /// </summary>
         [System.Serializable]
-        internal sealed class auz : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.WebNavigatedEventArgs>, Microsoft.FSharp.Core.Unit>
+        internal sealed class AddNavigatedHandler : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.WebNavigatedEventArgs>, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal auz(Xamarin.Forms.WebView target) {
+            internal AddNavigatedHandler(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
@@ -205,16 +206,16 @@ namespace e.m.Forms
         }
 
         /// <summary>
-        /// Detaches from Navigated. It only takes effect for the same delegate instance that auz or
-        /// avx attached.
+        /// Detaches from Navigated. It only takes effect for the same delegate instance that
+        /// AddNavigatedHandler or AddNavigatedHandler2 attached.
         /// </summary>
         [System.Serializable]
-        internal sealed class ava : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.WebNavigatedEventArgs>, Microsoft.FSharp.Core.Unit>
+        internal sealed class RemoveNavigatedHandler : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.WebNavigatedEventArgs>, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal ava(Xamarin.Forms.WebView target) {
+            internal RemoveNavigatedHandler(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
@@ -227,18 +228,19 @@ namespace e.m.Forms
         }
 
         /// <summary>
-        /// Closure for a callback typed on WebNavigatedEventArgs. It is built by avc.
+        /// Closure for a callback typed on WebNavigatedEventArgs. It is built by
+        /// CreateNavigatedHandler.
         /// </summary>
         [System.Serializable]
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         [System.Runtime.CompilerServices.SpecialName]
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Closure)]
-        internal sealed class avb
+        internal sealed class NavigatedDelegate
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatedEventArgs, Microsoft.FSharp.Core.Unit>> callback;
 
-            public avb(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatedEventArgs, Microsoft.FSharp.Core.Unit>> callback) {
+            public NavigatedDelegate(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatedEventArgs, Microsoft.FSharp.Core.Unit>> callback) {
                 this.callback = callback;
             }
 
@@ -261,26 +263,27 @@ namespace e.m.Forms
         /// later removal.
         /// </summary>
         [System.Serializable]
-        internal sealed class avc : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatedEventArgs, Microsoft.FSharp.Core.Unit>>, System.EventHandler<Xamarin.Forms.WebNavigatedEventArgs>>
+        internal sealed class CreateNavigatedHandler : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatedEventArgs, Microsoft.FSharp.Core.Unit>>, System.EventHandler<Xamarin.Forms.WebNavigatedEventArgs>>
         {
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avc() { }
+            internal CreateNavigatedHandler() { }
 
             public override System.EventHandler<Xamarin.Forms.WebNavigatedEventArgs> Invoke(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatedEventArgs, Microsoft.FSharp.Core.Unit>> callback) {
-                return (new e.m.Forms.Core.avb(callback)).Invoke;
+                return (new NavigatedDelegate(callback)).Invoke;
             }
         }
 
         /// <summary>
-        /// Attaches to Navigating. The counterpart that removes it is ave, given the same delegate.
+        /// Attaches to Navigating. The counterpart that removes it is RemoveNavigatingHandler, given
+        /// the same delegate.
         /// </summary>
         [System.Serializable]
-        internal sealed class avd : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.WebNavigatingEventArgs>, Microsoft.FSharp.Core.Unit>
+        internal sealed class AddNavigatingHandler : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.WebNavigatingEventArgs>, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avd(Xamarin.Forms.WebView target) {
+            internal AddNavigatingHandler(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
@@ -296,12 +299,12 @@ namespace e.m.Forms
         /// Detaches from Navigating. A handler that was never attached is ignored.
         /// </summary>
         [System.Serializable]
-        internal sealed class ave : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.WebNavigatingEventArgs>, Microsoft.FSharp.Core.Unit>
+        internal sealed class RemoveNavigatingHandler : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.WebNavigatingEventArgs>, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal ave(Xamarin.Forms.WebView target) {
+            internal RemoveNavigatingHandler(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
@@ -314,18 +317,19 @@ namespace e.m.Forms
         }
 
         /// <summary>
-        /// Closure for a callback typed on WebNavigatingEventArgs. It is built by avg.
+        /// Closure for a callback typed on WebNavigatingEventArgs. It is built by
+        /// CreateNavigatingHandler.
         /// </summary>
         [System.Serializable]
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         [System.Runtime.CompilerServices.SpecialName]
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Closure)]
-        internal sealed class avf
+        internal sealed class NavigatingDelegate
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatingEventArgs, Microsoft.FSharp.Core.Unit>> callback;
 
-            public avf(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatingEventArgs, Microsoft.FSharp.Core.Unit>> callback) {
+            public NavigatingDelegate(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatingEventArgs, Microsoft.FSharp.Core.Unit>> callback) {
                 this.callback = callback;
             }
 
@@ -347,27 +351,27 @@ namespace e.m.Forms
         /// Produces a distinct delegate per call, even for the same callback.
         /// </summary>
         [System.Serializable]
-        internal sealed class avg : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatingEventArgs, Microsoft.FSharp.Core.Unit>>, System.EventHandler<Xamarin.Forms.WebNavigatingEventArgs>>
+        internal sealed class CreateNavigatingHandler : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatingEventArgs, Microsoft.FSharp.Core.Unit>>, System.EventHandler<Xamarin.Forms.WebNavigatingEventArgs>>
         {
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avg() { }
+            internal CreateNavigatingHandler() { }
 
             public override System.EventHandler<Xamarin.Forms.WebNavigatingEventArgs> Invoke(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatingEventArgs, Microsoft.FSharp.Core.Unit>> callback) {
-                return (new e.m.Forms.Core.avf(callback)).Invoke;
+                return (new NavigatingDelegate(callback)).Invoke;
             }
         }
 
         /// <summary>
-        /// Attaches to ReloadRequested. The counterpart that removes it is avi, given the same
-        /// delegate.
+        /// Attaches to ReloadRequested. The counterpart that removes it is
+        /// RemoveReloadRequestedHandler, given the same delegate.
         /// </summary>
         [System.Serializable]
-        internal sealed class avh : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
+        internal sealed class AddReloadRequestedHandler : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avh(Xamarin.Forms.WebView target) {
+            internal AddReloadRequestedHandler(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
@@ -384,12 +388,12 @@ namespace e.m.Forms
         /// re-wrapped callback does not match.
         /// </summary>
         [System.Serializable]
-        internal sealed class avi : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
+        internal sealed class RemoveReloadRequestedHandler : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avi(Xamarin.Forms.WebView target) {
+            internal RemoveReloadRequestedHandler(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
@@ -402,18 +406,19 @@ namespace e.m.Forms
         }
 
         /// <summary>
-        /// Closure for a non-generic EventHandler callback. It is built by avk.
+        /// Closure for a non-generic EventHandler callback. It is built by
+        /// CreateReloadRequestedHandler.
         /// </summary>
         [System.Serializable]
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         [System.Runtime.CompilerServices.SpecialName]
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Closure)]
-        internal sealed class avj
+        internal sealed class ReloadRequestedDelegate
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback;
 
-            public avj(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback) {
+            public ReloadRequestedDelegate(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback) {
                 this.callback = callback;
             }
 
@@ -429,16 +434,17 @@ namespace e.m.Forms
         }
 
         /// <summary>
-        /// Each call wraps the callback in a new avj, so the result never equals an earlier wrap.
+        /// Each call wraps the callback in a new ReloadRequestedDelegate, so the result never equals an
+        /// earlier wrap.
         /// </summary>
         [System.Serializable]
-        internal sealed class avk : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>>, System.EventHandler>
+        internal sealed class CreateReloadRequestedHandler : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>>, System.EventHandler>
         {
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avk() { }
+            internal CreateReloadRequestedHandler() { }
 
             public override System.EventHandler Invoke(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback) {
-                return (new e.m.Forms.Core.avj(callback)).Invoke;
+                return (new ReloadRequestedDelegate(callback)).Invoke;
             }
         }
 
@@ -447,12 +453,12 @@ namespace e.m.Forms
         /// rather than Xamarin.Forms.
         /// </summary>
         [System.Serializable]
-        internal sealed class avl : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.Internals.EvalRequested>, Microsoft.FSharp.Core.Unit>
+        internal sealed class AddEvalRequestedHandler : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.Internals.EvalRequested>, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avl(Xamarin.Forms.WebView target) {
+            internal AddEvalRequestedHandler(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
@@ -465,15 +471,16 @@ namespace e.m.Forms
         }
 
         /// <summary>
-        /// Detaches from EvalRequested. It must be given the exact delegate that avl attached.
+        /// Detaches from EvalRequested. It must be given the exact delegate that
+        /// AddEvalRequestedHandler attached.
         /// </summary>
         [System.Serializable]
-        internal sealed class avm : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.Internals.EvalRequested>, Microsoft.FSharp.Core.Unit>
+        internal sealed class RemoveEvalRequestedHandler : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.Internals.EvalRequested>, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avm(Xamarin.Forms.WebView target) {
+            internal RemoveEvalRequestedHandler(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
@@ -486,18 +493,18 @@ namespace e.m.Forms
         }
 
         /// <summary>
-        /// Closure for a callback typed on EvalRequested. It is built by avo.
+        /// Closure for a callback typed on EvalRequested. It is built by CreateEvalRequestedHandler.
         /// </summary>
         [System.Serializable]
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         [System.Runtime.CompilerServices.SpecialName]
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Closure)]
-        internal sealed class avn
+        internal sealed class EvalRequestedDelegate
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.Internals.EvalRequested, Microsoft.FSharp.Core.Unit>> callback;
 
-            public avn(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.Internals.EvalRequested, Microsoft.FSharp.Core.Unit>> callback) {
+            public EvalRequestedDelegate(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.Internals.EvalRequested, Microsoft.FSharp.Core.Unit>> callback) {
                 this.callback = callback;
             }
 
@@ -520,27 +527,27 @@ namespace e.m.Forms
         /// removal.
         /// </summary>
         [System.Serializable]
-        internal sealed class avo : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.Internals.EvalRequested, Microsoft.FSharp.Core.Unit>>, System.EventHandler<Xamarin.Forms.Internals.EvalRequested>>
+        internal sealed class CreateEvalRequestedHandler : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.Internals.EvalRequested, Microsoft.FSharp.Core.Unit>>, System.EventHandler<Xamarin.Forms.Internals.EvalRequested>>
         {
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avo() { }
+            internal CreateEvalRequestedHandler() { }
 
             public override System.EventHandler<Xamarin.Forms.Internals.EvalRequested> Invoke(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.Internals.EvalRequested, Microsoft.FSharp.Core.Unit>> callback) {
-                return (new e.m.Forms.Core.avn(callback)).Invoke;
+                return (new EvalRequestedDelegate(callback)).Invoke;
             }
         }
 
         /// <summary>
-        /// Attaches to GoBackRequested. Either avq or aus can remove it, since both detach from the
-        /// same event.
+        /// Attaches to GoBackRequested. Either RemoveGoBackRequestedHandler2 or
+        /// RemoveGoBackRequestedHandler can remove it, since both detach from the same event.
         /// </summary>
         [System.Serializable]
-        internal sealed class avp : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
+        internal sealed class AddGoBackRequestedHandler2 : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avp(Xamarin.Forms.WebView target) {
+            internal AddGoBackRequestedHandler2(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
@@ -553,16 +560,16 @@ namespace e.m.Forms
         }
 
         /// <summary>
-        /// Detaches from GoBackRequested, with the same behaviour as aus. It removes one
-        /// subscription of that delegate per call.
+        /// Detaches from GoBackRequested, with the same behaviour as RemoveGoBackRequestedHandler. It
+        /// removes one subscription of that delegate per call.
         /// </summary>
         [System.Serializable]
-        internal sealed class avq : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
+        internal sealed class RemoveGoBackRequestedHandler2 : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avq(Xamarin.Forms.WebView target) {
+            internal RemoveGoBackRequestedHandler2(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
@@ -575,18 +582,19 @@ namespace e.m.Forms
         }
 
         /// <summary>
-        /// Closure for a non-generic EventHandler callback. It is built by avs.
+        /// Closure for a non-generic EventHandler callback. It is built by
+        /// CreateGoBackRequestedHandler2.
         /// </summary>
         [System.Serializable]
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         [System.Runtime.CompilerServices.SpecialName]
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Closure)]
-        internal sealed class avr
+        internal sealed class GoBackRequestedDelegate2
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback;
 
-            public avr(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback) {
+            public GoBackRequestedDelegate2(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback) {
                 this.callback = callback;
             }
 
@@ -602,30 +610,30 @@ namespace e.m.Forms
         }
 
         /// <summary>
-        /// Wraps through avr, producing a new delegate per call.
+        /// Wraps through GoBackRequestedDelegate2, producing a new delegate per call.
         /// </summary>
         [System.Serializable]
-        internal sealed class avs : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>>, System.EventHandler>
+        internal sealed class CreateGoBackRequestedHandler2 : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>>, System.EventHandler>
         {
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avs() { }
+            internal CreateGoBackRequestedHandler2() { }
 
             public override System.EventHandler Invoke(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback) {
-                return (new e.m.Forms.Core.avr(callback)).Invoke;
+                return (new GoBackRequestedDelegate2(callback)).Invoke;
             }
         }
 
         /// <summary>
-        /// Attaches to GoForwardRequested, the same event as auv. A handler added through both
-        /// adapters runs twice per event.
+        /// Attaches to GoForwardRequested, the same event as AddGoForwardRequestedHandler. A handler
+        /// added through both adapters runs twice per event.
         /// </summary>
         [System.Serializable]
-        internal sealed class avt : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
+        internal sealed class AddGoForwardRequestedHandler2 : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avt(Xamarin.Forms.WebView target) {
+            internal AddGoForwardRequestedHandler2(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
@@ -642,12 +650,12 @@ namespace e.m.Forms
         /// added twice needs two calls.
         /// </summary>
         [System.Serializable]
-        internal sealed class avu : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
+        internal sealed class RemoveGoForwardRequestedHandler2 : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avu(Xamarin.Forms.WebView target) {
+            internal RemoveGoForwardRequestedHandler2(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
@@ -660,18 +668,19 @@ namespace e.m.Forms
         }
 
         /// <summary>
-        /// Closure for a non-generic EventHandler callback. It is built by avw.
+        /// Closure for a non-generic EventHandler callback. It is built by
+        /// CreateGoForwardRequestedHandler2.
         /// </summary>
         [System.Serializable]
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         [System.Runtime.CompilerServices.SpecialName]
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Closure)]
-        internal sealed class avv
+        internal sealed class GoForwardRequestedDelegate2
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback;
 
-            public avv(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback) {
+            public GoForwardRequestedDelegate2(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback) {
                 this.callback = callback;
             }
 
@@ -686,30 +695,31 @@ namespace e.m.Forms
         }
 
         /// <summary>
-        /// Wraps through avv. The delegate returned here is the one to pass when detaching.
+        /// Wraps through GoForwardRequestedDelegate2. The delegate returned here is the one to pass
+        /// when detaching.
         /// </summary>
         [System.Serializable]
-        internal sealed class avw : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>>, System.EventHandler>
+        internal sealed class CreateGoForwardRequestedHandler2 : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>>, System.EventHandler>
         {
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avw() { }
+            internal CreateGoForwardRequestedHandler2() { }
 
             public override System.EventHandler Invoke(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<System.EventArgs, Microsoft.FSharp.Core.Unit>> callback) {
-                return (new e.m.Forms.Core.avv(callback)).Invoke;
+                return (new GoForwardRequestedDelegate2(callback)).Invoke;
             }
         }
 
         /// <summary>
-        /// Attaches to Navigated, the same event as auz. Subscribing the same delegate through both
-        /// adapters runs it twice per navigation.
+        /// Attaches to Navigated, the same event as AddNavigatedHandler. Subscribing the same delegate
+        /// through both adapters runs it twice per navigation.
         /// </summary>
         [System.Serializable]
-        internal sealed class avx : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.WebNavigatedEventArgs>, Microsoft.FSharp.Core.Unit>
+        internal sealed class AddNavigatedHandler2 : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.WebNavigatedEventArgs>, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avx(Xamarin.Forms.WebView target) {
+            internal AddNavigatedHandler2(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
@@ -726,12 +736,12 @@ namespace e.m.Forms
         /// whichever adapter added it.
         /// </summary>
         [System.Serializable]
-        internal sealed class avy : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.WebNavigatedEventArgs>, Microsoft.FSharp.Core.Unit>
+        internal sealed class RemoveNavigatedHandler2 : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.WebNavigatedEventArgs>, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal avy(Xamarin.Forms.WebView target) {
+            internal RemoveNavigatedHandler2(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
@@ -744,18 +754,19 @@ namespace e.m.Forms
         }
 
         /// <summary>
-        /// Closure for a callback typed on WebNavigatedEventArgs. It is built by awa.
+        /// Closure for a callback typed on WebNavigatedEventArgs. It is built by
+        /// CreateNavigatedHandler2.
         /// </summary>
         [System.Serializable]
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         [System.Runtime.CompilerServices.SpecialName]
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Closure)]
-        internal sealed class avz
+        internal sealed class NavigatedDelegate2
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatedEventArgs, Microsoft.FSharp.Core.Unit>> callback;
 
-            public avz(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatedEventArgs, Microsoft.FSharp.Core.Unit>> callback) {
+            public NavigatedDelegate2(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatedEventArgs, Microsoft.FSharp.Core.Unit>> callback) {
                 this.callback = callback;
             }
 
@@ -778,23 +789,23 @@ namespace e.m.Forms
         /// callback twice gives two unequal delegates.
         /// </summary>
         [System.Serializable]
-        internal sealed class awa : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatedEventArgs, Microsoft.FSharp.Core.Unit>>, System.EventHandler<Xamarin.Forms.WebNavigatedEventArgs>>
+        internal sealed class CreateNavigatedHandler2 : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatedEventArgs, Microsoft.FSharp.Core.Unit>>, System.EventHandler<Xamarin.Forms.WebNavigatedEventArgs>>
         {
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal awa() { }
+            internal CreateNavigatedHandler2() { }
 
             public override System.EventHandler<Xamarin.Forms.WebNavigatedEventArgs> Invoke(Microsoft.FSharp.Core.FSharpFunc<System.Object, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.WebNavigatedEventArgs, Microsoft.FSharp.Core.Unit>> callback) {
-                return (new e.m.Forms.Core.avz(callback)).Invoke;
+                return (new NavigatedDelegate2(callback)).Invoke;
             }
         }
 
         [System.Serializable]
-        internal sealed partial class awb : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.WebNavigatingEventArgs>, Microsoft.FSharp.Core.Unit>
+        internal sealed partial class AddNavigatingHandler2 : Microsoft.FSharp.Core.FSharpFunc<System.EventHandler<Xamarin.Forms.WebNavigatingEventArgs>, Microsoft.FSharp.Core.Unit>
         {
             public Xamarin.Forms.WebView target;
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
-            internal awb(Xamarin.Forms.WebView target) {
+            internal AddNavigatingHandler2(Xamarin.Forms.WebView target) {
                 this.target = target;
             }
 
