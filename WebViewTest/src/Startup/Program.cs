@@ -16,7 +16,6 @@ internal static class AppProgram
 	{
 		// Unit as the argument means startup takes no input; updates emit CmdMsg values, which
 		// CmdHandler turns into commands.
-		global::Fabulous.Program<Unit, WebViewTest.App.Model, WebViewTest.App.Msg, global::Fabulous.Maui.IFabApplication> program = global::Fabulous.Maui.Program.statefulWithCmdMsg<Unit, WebViewTest.App.Model, WebViewTest.App.CmdMsg, WebViewTest.App.Msg, global::Fabulous.Maui.IFabApplication>(WebViewTest.App.Initializer.Instance, WebViewTest.App.Updater.Instance, WebViewTest.App.Viewer.Instance, WebViewTest.App.CmdHandler.Instance);
-		Program = program;
+		Program = global::Fabulous.Maui.Program.statefulWithCmdMsg<Unit, WebViewTest.App.Model, WebViewTest.App.CmdMsg, WebViewTest.App.Msg, global::Fabulous.Maui.IFabApplication>(WebViewTest.App.Initializer.Instance, WebViewTest.App.Updater.Instance, WebViewTest.App.Viewer.Instance, WebViewTest.App.CmdHandler.Instance);
 	}
 }
