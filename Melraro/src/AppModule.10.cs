@@ -109,13 +109,13 @@ namespace Melraro
             public override IEnumerable<ViewElement> Invoke(Unit unitVar)
             {
                 // This checks the rear ballast counts, not the front ones, and uses
-                // BallastSummaryView rather than BallastSummaryView2. If both rear counts are
-                // zero, nothing is added after the front part.
+                // TailBallastSummaryView rather than FrontBallastSummaryView. If both rear counts
+                // are zero, nothing is added after the front part.
                 if (currentGliderModel.TailBallastBigWeights > 0 || currentGliderModel.TailBallastSmallWeights > 0)
                 {
-                    // The trailing null fills the last parameter of BallastSummaryView. Keep the
+                    // The trailing null fills the last parameter of TailBallastSummaryView. Keep the
                     // argument order in step with its signature.
-                    return BallastSummaryView(currentGliderModel, frontBallastLoadStatus, null);
+                    return TailBallastSummaryView(currentGliderModel, frontBallastLoadStatus, null);
                 }
                 return SeqModule.Empty<ViewElement>();
             }
@@ -149,7 +149,7 @@ namespace Melraro
                 // zero; both counts at zero give an empty front part.
                 bool hasFrontBallast = currentGliderModel.FrontBallastBigWeights > 0 || currentGliderModel.FrontBallastSmallWeights > 0;
                 IEnumerable<ViewElement> frontElements = hasFrontBallast
-                    ? BallastSummaryView2(currentGliderModel, frontBallastLoadStatus, null)
+                    ? FrontBallastSummaryView(currentGliderModel, frontBallastLoadStatus, null)
                     : SeqModule.Empty<ViewElement>();
 
                 // The front part always comes before the part built by

@@ -244,11 +244,11 @@ namespace Melraro
                                 break;
 
                             case AppModule.IxbevoGlider.Dg1000:
-                                spanElements = AppModule.oe(limitsHeading, limitsDetail, performanceHeading, performanceDetail, otherHeading, null);
+                                spanElements = AppModule.Dg1000NoteItems(limitsHeading, limitsDetail, performanceHeading, performanceDetail, otherHeading, null);
                                 break;
 
                             case AppModule.IxbevoGlider.Dg505:
-                                spanElements = AppModule.od(limitsHeading, limitsDetail, performanceHeading, performanceDetail, otherHeading, null);
+                                spanElements = AppModule.Dg505NoteItems(limitsHeading, limitsDetail, performanceHeading, performanceDetail, otherHeading, null);
                                 break;
 
                             // An index with no listed glider kind stops the view with an exception

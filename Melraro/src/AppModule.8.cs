@@ -165,17 +165,17 @@ namespace Melraro
 								}
 							}
 							this.frontBallastLoadStatus = frontBallastLoadStatus;
-							// The Dg1000 gets its own ballast rows from oc; every other glider
-							// uses ob. Each writes to a separate enumerator field, which the
-							// shared cleanup relies on.
+							// The Dg1000 gets its own ballast rows from BallastBoxView; every other
+							// glider uses FrontBallastInputView. Each writes to a separate enumerator
+							// field, which the shared cleanup relies on.
 							if (model.SelectedGlider == AppModule.IxbevoGlider.Dg1000)
 							{
-								this.@enum = AppModule.oc(dispatch, currentGliderModel, this.frontBallastLoadStatus, null).GetEnumerator();
+								this.@enum = AppModule.BallastBoxView(dispatch, currentGliderModel, this.frontBallastLoadStatus, null).GetEnumerator();
 								this.State = 7;
 							}
 							else
 							{
-								this.enum0 = AppModule.ob(dispatch, currentGliderModel, this.frontBallastLoadStatus, null).GetEnumerator();
+								this.enum0 = AppModule.FrontBallastInputView(dispatch, currentGliderModel, this.frontBallastLoadStatus, null).GetEnumerator();
 								this.State = 9;
 							}
 							continue;
@@ -301,7 +301,7 @@ namespace Melraro
 							}
 							this.frontSeatLoadStatus = frontSeatLoadStatus;
 							this.State = 10;
-							FSharpOption<FSharpList<ViewElement>> moreFrontSeatStuff = AppModule.oa(model, dispatch, currentGliderModel, null);
+							FSharpOption<FSharpList<ViewElement>> moreFrontSeatStuff = AppModule.FrontSeatInputView(model, dispatch, currentGliderModel, null);
 							backgroundColor = this.frontSeatLoadStatus;
 							Xamarin.Forms.LayoutOptions horizontalOptions = Xamarin.Forms.LayoutOptions.Fill;
 							// Capacity is sized to the attributes actually added: one for children
@@ -347,7 +347,7 @@ namespace Melraro
 							}
 							if (showPilotWeightWarning)
 							{
-								this.enum1 = AppModule.nz(null).GetEnumerator();
+								this.enum1 = AppModule.LightPilotWarningView(null).GetEnumerator();
 								this.State = 12;
 							}
 							else
@@ -373,7 +373,7 @@ namespace Melraro
 							}
 							if (this.frontBallastRequiredAndNotPresent)
 							{
-								this.enum2 = AppModule.ny(currentGliderModel, null).GetEnumerator();
+								this.enum2 = AppModule.FrontBallastRequiredView(currentGliderModel, null).GetEnumerator();
 								this.State = 14;
 							}
 							else

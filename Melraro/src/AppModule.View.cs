@@ -118,7 +118,7 @@ namespace Melraro
         /// <summary>
         /// The front seat row, as RearSeatInputView: heading, mass entry, unit and arm.
         /// </summary>
-        internal static FSharpOption<FSharpList<ViewElement>> oa(Model model, FSharpFunc<Msg, Unit> dispatch, Glider currentGliderModel, Unit unitVar)
+        internal static FSharpOption<FSharpList<ViewElement>> FrontSeatInputView(Model model, FSharpFunc<Msg, Unit> dispatch, Glider currentGliderModel, Unit unitVar)
         {
             ViewElement entry = massEntry(model.FrontSeatMass, 3, new FrontSeatMassChangedHandler(dispatch).Invoke,
                 new FrontSeatEntryFactory(), new FrontSeatEntryUpdater(), new FrontSeatEntryKeyedNoOp());
@@ -134,7 +134,7 @@ namespace Melraro
         /// <summary>
         /// The front ballast row of the gliders without a ballast box, on the ballast status colour.
         /// </summary>
-        internal static IEnumerable<ViewElement> ob(FSharpFunc<Msg, Unit> dispatch, Glider currentGliderModel, Color frontBallastLoadStatus, Unit unitVar)
+        internal static IEnumerable<ViewElement> FrontBallastInputView(FSharpFunc<Msg, Unit> dispatch, Glider currentGliderModel, Color frontBallastLoadStatus, Unit unitVar)
         {
             ViewElement entry = massEntry(currentGliderModel.FrontBallastMass, 2, new FrontBallastMassChangedHandler(dispatch).Invoke,
                 new EntryFactory(), new EntryUpdater(), new EntryKeyedUpdater());
@@ -155,19 +155,19 @@ namespace Melraro
         /// <summary>
         /// The DG1000's ballast rows: the button to its ballast box page, then the box summary.
         /// </summary>
-        internal static IEnumerable<ViewElement> oc(FSharpFunc<Msg, Unit> dispatch, Glider currentGliderModel, Color frontBallastLoadStatus, Unit unitVar)
+        internal static IEnumerable<ViewElement> BallastBoxView(FSharpFunc<Msg, Unit> dispatch, Glider currentGliderModel, Color frontBallastLoadStatus, Unit unitVar)
         {
             ViewElement ballastBox = button("Ballast Box", new SelectBallastBoxAction(dispatch), new ButtonFactory4(), new ButtonUpdater4(), new ButtonKeyedNoOp2());
             return SeqModule.Append(SeqModule.Singleton(ballastBox), SeqModule.Delay(new GliderElementsSequence(currentGliderModel, frontBallastLoadStatus)));
         }
 
-        internal static IEnumerable<ViewElement> ny(Glider currentGliderModel, Unit unitVar)
+        internal static IEnumerable<ViewElement> FrontBallastRequiredView(Glider currentGliderModel, Unit unitVar)
         {
             string text = string.Concat("Front ballast required: front seat below ", currentGliderModel.MinFrontSeatLoad.ToString(), " lb");
             return SeqModule.Singleton(label(text, Color.Red, new StatusLabelFactory(), new StatusLabelUpdater(), new StatusLabelKeyedNoOp()));
         }
 
-        internal static IEnumerable<ViewElement> nz(Unit unitVar)
+        internal static IEnumerable<ViewElement> LightPilotWarningView(Unit unitVar)
         {
             return SeqModule.Singleton(label("Light pilot: check the trim and the front ballast", Color.Orange, new StatusLabelFactory(), new StatusLabelUpdater(), new StatusLabelKeyedNoOp()));
         }
@@ -187,12 +187,12 @@ namespace Melraro
         /// <summary>
         /// The DG505's notes: the caller's spans, then its own.
         /// </summary>
-        internal static FSharpList<ViewElement> od(ViewElement view_limit_t, ViewElement view_limit_d, ViewElement view_performance_t, ViewElement view_performance_d, ViewElement view_other_t, Unit unitVar)
+        internal static FSharpList<ViewElement> Dg505NoteItems(ViewElement view_limit_t, ViewElement view_limit_d, ViewElement view_performance_t, ViewElement view_performance_d, ViewElement view_other_t, Unit unitVar)
         {
             return notesWith("\tTwo-seater: both seats count in the cockpit load", new SpanFactoryEight(), new SpanUpdaterEight(), new NoOpKeyedHandlerThirteen(), view_limit_t, view_limit_d, view_performance_t, view_performance_d, view_other_t);
         }
 
-        internal static FSharpList<ViewElement> oe(ViewElement view_limit_t, ViewElement view_limit_d, ViewElement view_performance_t, ViewElement view_performance_d, ViewElement view_other_t, Unit unitVar)
+        internal static FSharpList<ViewElement> Dg1000NoteItems(ViewElement view_limit_t, ViewElement view_limit_d, ViewElement view_performance_t, ViewElement view_performance_d, ViewElement view_other_t, Unit unitVar)
         {
             return notesWith("\tTwo-seater: both seats count in the cockpit load\n\tSet the ballast box weights on the Ballast Box page", new SpanFactoryNine(), new SpanUpdaterNine(), new NoOpKeyedHandlerFourteen(), view_limit_t, view_limit_d, view_performance_t, view_performance_d, view_other_t);
         }
@@ -208,7 +208,7 @@ namespace Melraro
         /// <summary>
         /// The tail box row: the weights and their mass, on the given colour.
         /// </summary>
-        internal static IEnumerable<ViewElement> BallastSummaryView(Glider currentGliderModel, Color frontBallastLoadStatus, Unit unitVar)
+        internal static IEnumerable<ViewElement> TailBallastSummaryView(Glider currentGliderModel, Color frontBallastLoadStatus, Unit unitVar)
         {
             string text = string.Concat("Tail box: ", currentGliderModel.TailBallastBigWeights.ToString(), " big, ",
                 currentGliderModel.TailBallastSmallWeights.ToString(), " small = ",

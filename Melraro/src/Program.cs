@@ -12,7 +12,7 @@ namespace Melraro
 {
     public static partial class AppModule
     {
-        internal static IEnumerable<ViewElement> BallastSummaryView2(Glider currentGliderModel, Color frontBallastLoadStatus, Unit unitVar)
+        internal static IEnumerable<ViewElement> FrontBallastSummaryView(Glider currentGliderModel, Color frontBallastLoadStatus, Unit unitVar)
         {
             // Sums the two ballast counts at 2.4 and 1.2 per unit, then multiplies by 2.2046 to
             // convert kilograms to pounds. Example: 2 big and 1 small give (4.8 + 1.2) * 2.2046 =
