@@ -19,10 +19,8 @@ namespace Melraro
         public static double toMass(string txt)
         {
             if (!String.Equals(txt, ""))
-
             {
-                var res = double.Parse((txt?.Replace("_", "")), NumberStyles.AllowLeadingSign | NumberStyles.Float, CultureInfo.InvariantCulture) * 1.0;
-                return res;
+                return double.Parse(txt?.Replace("_", ""), NumberStyles.AllowLeadingSign | NumberStyles.Float, CultureInfo.InvariantCulture);
             }
 
             return 0.0;
@@ -34,17 +32,15 @@ namespace Melraro
         /// </summary>
         public static double roundit(string txt)
         {
-            double res = Math.Round(double.Parse((returnZeroForEmpty(txt)?.Replace("_", "")),
+            return Math.Round(double.Parse(returnZeroForEmpty(txt)?.Replace("_", ""),
                 NumberStyles.AllowLeadingSign | NumberStyles.Float, CultureInfo.InvariantCulture));
-            return res;
         }
 
         public static InputTypes.FontSize.Value largeSize
         {
             get
             {
-                var value = Bootstrap.Startup.LargeFontSize;
-                return value;
+                return Bootstrap.Startup.LargeFontSize;
             }
         }
 
@@ -52,8 +48,7 @@ namespace Melraro
         {
             get
             {
-                var value = Bootstrap.Startup.MediumFontSize;
-                return value;
+                return Bootstrap.Startup.MediumFontSize;
             }
         }
 
@@ -61,8 +56,7 @@ namespace Melraro
         {
             get
             {
-                var value = Bootstrap.Startup.SmallFontSize;
-                return value;
+                return Bootstrap.Startup.SmallFontSize;
             }
         }
 
@@ -73,8 +67,7 @@ namespace Melraro
         {
             get
             {
-                var res = Bootstrap.Startup.InitialModel;
-                return res;
+                return Bootstrap.Startup.InitialModel;
             }
         }
 
@@ -138,9 +131,9 @@ namespace Melraro
             // count. The changeable ballast mass is recalculated only when the check passes.
             // Otherwise the previous changeable mass is kept while the new count and the false
             // flag are stored.
-            var boolBBal = checkIfBallastBoxWeightsValid(glider);
+            bool ballastBoxWeightsValid = checkIfBallastBoxWeightsValid(glider);
 
-            if (boolBBal == true)
+            if (ballastBoxWeightsValid)
             {
                 ixbevoGlider = UpdateChangeableBallastTailSmall(glider, null);
             }
@@ -161,7 +154,7 @@ namespace Melraro
                 ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.AerotowSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.RoughAirSpeed,
                 ixbevoGlider.NeverExceedSpeed, ixbevoGlider.LandingGearSpeed, ixbevoGlider.StallSpeed, ixbevoGlider.MinSink,
                 ixbevoGlider.BestGlide, ixbevoGlider.ApproachSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
-                ixbevoGlider.TailBallastBigWeights, ixbevoGlider.TailBallastSmallWeights, boolBBal,
+                ixbevoGlider.TailBallastBigWeights, ixbevoGlider.TailBallastSmallWeights, ballastBoxWeightsValid,
                 ixbevoGlider.ChangeableBallastArm, ixbevoGlider.BigBallastWeightMass, ixbevoGlider.SmallBallastWeightMass,
                 ixbevoGlider.ComputeCockpitMass, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
                 ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
@@ -196,9 +189,9 @@ namespace Melraro
                 ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
 
             // The check runs on the glider with the new big tail count, not the stored one.
-            var boolBBal = checkIfBallastBoxWeightsValid(glider);
+            bool ballastBoxWeightsValid = checkIfBallastBoxWeightsValid(glider);
 
-            if (boolBBal == true)
+            if (ballastBoxWeightsValid)
             {
                 ixbevoGlider = UpdateChangeableBallastTailBig(glider, null);
             }
@@ -216,7 +209,7 @@ namespace Melraro
                 ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.AerotowSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.RoughAirSpeed,
                 ixbevoGlider.NeverExceedSpeed, ixbevoGlider.LandingGearSpeed, ixbevoGlider.StallSpeed, ixbevoGlider.MinSink,
                 ixbevoGlider.BestGlide, ixbevoGlider.ApproachSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
-                ixbevoGlider.TailBallastBigWeights, ixbevoGlider.TailBallastSmallWeights, boolBBal,
+                ixbevoGlider.TailBallastBigWeights, ixbevoGlider.TailBallastSmallWeights, ballastBoxWeightsValid,
                 ixbevoGlider.ChangeableBallastArm, ixbevoGlider.BigBallastWeightMass, ixbevoGlider.SmallBallastWeightMass,
                 ixbevoGlider.ComputeCockpitMass, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
                 ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
@@ -249,9 +242,9 @@ namespace Melraro
                 ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
 
             // The check runs on the glider with the new small front count.
-            var boolBBal = checkIfBallastBoxWeightsValid(glider);
+            bool ballastBoxWeightsValid = checkIfBallastBoxWeightsValid(glider);
 
-            if (boolBBal == true)
+            if (ballastBoxWeightsValid)
             {
                 ixbevoGlider = UpdateChangeableBallastFrontSmall(glider, null);
             }
@@ -269,7 +262,7 @@ namespace Melraro
                 ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.AerotowSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.RoughAirSpeed,
                 ixbevoGlider.NeverExceedSpeed, ixbevoGlider.LandingGearSpeed, ixbevoGlider.StallSpeed, ixbevoGlider.MinSink,
                 ixbevoGlider.BestGlide, ixbevoGlider.ApproachSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
-                ixbevoGlider.TailBallastBigWeights, ixbevoGlider.TailBallastSmallWeights, boolBBal,
+                ixbevoGlider.TailBallastBigWeights, ixbevoGlider.TailBallastSmallWeights, ballastBoxWeightsValid,
                 ixbevoGlider.ChangeableBallastArm, ixbevoGlider.BigBallastWeightMass, ixbevoGlider.SmallBallastWeightMass,
                 ixbevoGlider.ComputeCockpitMass, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
                 ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
@@ -302,9 +295,9 @@ namespace Melraro
                 ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
 
             // The check runs on the glider with the new big front count.
-            var boolBBal = checkIfBallastBoxWeightsValid(glider);
+            bool ballastBoxWeightsValid = checkIfBallastBoxWeightsValid(glider);
 
-            if (boolBBal == true)
+            if (ballastBoxWeightsValid)
             {
                 ixbevoGlider = UpdateChangeableBallastFrontBig(glider, null);
             }
@@ -322,7 +315,7 @@ namespace Melraro
                 ixbevoGlider.WinchLaunchSpeed, ixbevoGlider.AerotowSpeed, ixbevoGlider.ManoeuvringSpeed, ixbevoGlider.RoughAirSpeed,
                 ixbevoGlider.NeverExceedSpeed, ixbevoGlider.LandingGearSpeed, ixbevoGlider.StallSpeed, ixbevoGlider.MinSink,
                 ixbevoGlider.BestGlide, ixbevoGlider.ApproachSpeed, ixbevoGlider.FrontBallastBigWeights, ixbevoGlider.FrontBallastSmallWeights,
-                ixbevoGlider.TailBallastBigWeights, ixbevoGlider.TailBallastSmallWeights, boolBBal,
+                ixbevoGlider.TailBallastBigWeights, ixbevoGlider.TailBallastSmallWeights, ballastBoxWeightsValid,
                 ixbevoGlider.ChangeableBallastArm, ixbevoGlider.BigBallastWeightMass, ixbevoGlider.SmallBallastWeightMass,
                 ixbevoGlider.ComputeCockpitMass, ixbevoGlider.MaxTailBallastWeights, ixbevoGlider.FrontBallastMass, ixbevoGlider.BaggageMass,
                 ixbevoGlider.WaterBallastCapacity, ixbevoGlider.TailWaterBallastMass, ixbevoGlider.WingWaterBallastMass, ixbevoGlider.ChangeableBallastMass);
@@ -371,13 +364,13 @@ namespace Melraro
             int index, Unit unitVar)
         {
             Models.Model.Glider ixbevoGlider = model.GlidersToChoose[index];
-            double aed;
+            double rearSeatMass;
             // Rear seat mass counts only on two-seaters. On a single-seater any value left in
             // RearSeatMass is ignored in both the mass sum and the moment sum.
             if (ixbevoGlider.NumSeats.Equals(Models.Model.NumSeatsInGlider.Two))
-                aed = model.RearSeatMass;
+                rearSeatMass = model.RearSeatMass;
             else
-                aed = 0.0;
+                rearSeatMass = 0.0;
 
             // Optional values count as zero. A glider without a changeable ballast box or rear
             // seat then adds nothing to either sum.
@@ -387,21 +380,20 @@ namespace Melraro
 
             // Every mass added here needs a matching mass times arm term in sumOfMoments.
             // FixedMass and FixedMoment are added as a pair for that reason.
-            double sumOfMass = ixbevoGlider.EmptyMass + ixbevoGlider.FrontBallastMass + changeableBallastMass + model.FrontSeatMass + aed +
+            double sumOfMass = ixbevoGlider.EmptyMass + ixbevoGlider.FrontBallastMass + changeableBallastMass + model.FrontSeatMass + rearSeatMass +
                                ixbevoGlider.BaggageMass + ixbevoGlider.FixedMass;
 
             double sumOfMoments = ixbevoGlider.EmptyMass * ixbevoGlider.EmptyMassArm + model.FrontSeatMass * ixbevoGlider.FrontSeatArm +
-                                  aed * rearSeatArm + ixbevoGlider.FrontBallastMass * ixbevoGlider.FrontBallastArm +
+                                  rearSeatMass * rearSeatArm + ixbevoGlider.FrontBallastMass * ixbevoGlider.FrontBallastArm +
                                   changeableBallastMass * changeableBallastArm + ixbevoGlider.BaggageMass * ixbevoGlider.BaggageArm +
                                   ixbevoGlider.FixedMoment;
 
             // If every mass is zero, the double division gives NaN rather than throwing, and that
             // value is stored as the CG position.
-            var result1 = new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(
+            return new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(
                 model.CurrentPage, model.FrontSeatMass, model.RearSeatMass, model.SelectedGlider, model.GlidersToChoose,
                 sumOfMoments / sumOfMass),
                 FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>.Empty);
-            return result1;
         }
 
         /// <summary>
@@ -420,10 +412,9 @@ namespace Melraro
                 {
                     var setRootPageKind = (Msg.SetRootPageKind) msg;
                     var kind = setRootPageKind.item;
-                    var result = new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(kind,
+                    return new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(kind,
                             model.FrontSeatMass, model.RearSeatMass, model.SelectedGlider, model.GlidersToChoose, model.CgPosition),
                         FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>.Empty);
-                    return result;
                 }
 
                 // Choosing a glider queues UpdateCG, so the CG follows the new glider's arms and
@@ -432,11 +423,10 @@ namespace Melraro
                 {
                     var gliderSelected = (Msg.GliderSelected) msg;
                     var selectGlider = gliderSelected.item;
-                    var result = new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(
+                    return new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(
                             model.CurrentPage, model.FrontSeatMass, model.RearSeatMass, selectGlider, model.GlidersToChoose,
                             model.CgPosition),
                         Cmd.ofMsg(Msg.UpdateCG));
-                    return result;
                 }
 
                 // Choosing a glider on the Flight Parameters page changes the selection as
@@ -445,11 +435,10 @@ namespace Melraro
                 {
                     var gliderInfoSelected = (Msg.GliderInfoSelected) msg;
                     var selectGlider = gliderInfoSelected.item;
-                    var result = new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(
+                    return new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(
                             model.CurrentPage, model.FrontSeatMass, model.RearSeatMass, selectGlider, model.GlidersToChoose,
                             model.CgPosition),
                         Cmd.ofMsg(Msg.UpdateCG));
-                    return result;
                 }
                 case (Msg.Tags.UpdateCG):
                 {
@@ -460,13 +449,11 @@ namespace Melraro
                 {
                     var updateFrontSeatMass = (Msg.UpdateFrontSeatMass) msg;
                     var frontSeatMassText = updateFrontSeatMass.item;
-                    var mass = toMass(frontSeatMassText);
-                    var result = new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(
+                    return new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(
                             model.CurrentPage, toMass(frontSeatMassText), model.RearSeatMass, model.SelectedGlider,
                             model.GlidersToChoose,
                             model.CgPosition),
                         Cmd.ofMsg(Msg.UpdateCG));
-                    return result;
                 }
                 // The rear seat mass is stored even on single-seaters. RecalculateCenterOfGravity
                 // decides whether it counts.
@@ -475,12 +462,11 @@ namespace Melraro
                 {
                     var updateRearSeatMass = (Msg.UpdateRearSeatMass) msg;
                     var rearSeatMassText = updateRearSeatMass.item;
-                    var result = new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(
+                    return new Tuple<Model, FSharpList<FSharpFunc<FSharpFunc<Msg, Unit>, Unit>>>(new Model(
                             model.CurrentPage, model.FrontSeatMass, toMass(rearSeatMassText), model.SelectedGlider,
                             model.GlidersToChoose,
                             model.CgPosition),
                         Cmd.ofMsg(Msg.UpdateCG));
-                    return result;
                 }
                 case (Msg.Tags.UpdateFrontBallastMass):
                 {
