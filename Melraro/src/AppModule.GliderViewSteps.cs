@@ -23,10 +23,6 @@ namespace Melraro
 			/// </summary>
 			public override int GenerateNext(ref IEnumerable<ViewElement> next)
 			{
-				Microsoft.FSharp.Core.FSharpFunc<Unit, Unit> command;
-				Xamarin.Forms.Color backgroundColor;
-				Xamarin.Forms.Color textColor;
-				AttributesBuilder _builder;
 				AttributesBuilder builder;
 				while (true)
 				{
@@ -35,17 +31,13 @@ namespace Melraro
 						case 1:
 						{
 							this.State = 2;
-							backgroundColor = Xamarin.Forms.Color.Black;
-							textColor = Xamarin.Forms.Color.White;
-							_builder = new AttributesBuilder(5);
-							_builder.Add<Xamarin.Forms.Color>(ViewAttributes.BackgroundColorAttribKey, backgroundColor);
-							builder = _builder;
+							builder = new AttributesBuilder(5);
+							builder.Add<Xamarin.Forms.Color>(ViewAttributes.BackgroundColorAttribKey, Xamarin.Forms.Color.Black);
 							builder.Add<Xamarin.Forms.FontAttributes>(ViewAttributes.FontAttributesAttribKey, Xamarin.Forms.FontAttributes.Bold);
 							builder.Add<Fabulous.XamarinForms.InputTypes.FontSize.Value>(ViewAttributes.FontSizeAttribKey, AppModule.largeSize);
 							builder.Add<string>(ViewAttributes.TextAttribKey, "Weight and Balance");
-							builder.Add<Xamarin.Forms.Color>(ViewAttributes.TextColorAttribKey, textColor);
-							AttributesBuilder attributes2 = builder;
-							this.current = ViewElement.Create<Xamarin.Forms.Label>(new LabelFactory2(), new LabelUpdater2(), new LabelKeyedNoOp(), attributes2);
+							builder.Add<Xamarin.Forms.Color>(ViewAttributes.TextColorAttribKey, Xamarin.Forms.Color.White);
+							this.current = ViewElement.Create<Xamarin.Forms.Label>(new LabelFactory2(), new LabelUpdater2(), new LabelKeyedNoOp(), builder);
 							return 1;
 						}
 						case 2:
@@ -79,8 +71,7 @@ namespace Melraro
 							attributes3.Add<int>(ViewAttributes.SelectedIndexAttribKey, index);
 							attributes3.Add<string>(ViewAttributes.TitleAttribKey, "Select Glider");
 							attributes3.Add<EventHandler>(ViewAttributes.SelectedIndexChangedAttribKey, ViewConverters.makePickerSelectedIndexChangedEventHandler(onGliderSelected));
-							AttributesBuilder attributes5 = attributes3;
-							this.current = ViewElement.Create<Xamarin.Forms.Picker>(new GliderPickerFactory(), new GliderPickerUpdater(), new GliderPickerEvents(), attributes5);
+							this.current = ViewElement.Create<Xamarin.Forms.Picker>(new GliderPickerFactory(), new GliderPickerUpdater(), new GliderPickerEvents(), attributes3);
 							return 1;
 						}
 						case 3:
@@ -94,8 +85,7 @@ namespace Melraro
 							this.State = 4;
 							AttributesBuilder attributes3 = new AttributesBuilder(1);
 							attributes3.Add<string>(ViewAttributes.TextAttribKey, message);
-							AttributesBuilder attributes6 = attributes3;
-							this.current = ViewElement.Create<Xamarin.Forms.Label>(new EmptyMassLabelFactory(), new EmptyMassLabelUpdater(), new EmptyMassLabelEvents(), attributes6);
+							this.current = ViewElement.Create<Xamarin.Forms.Label>(new EmptyMassLabelFactory(), new EmptyMassLabelUpdater(), new EmptyMassLabelEvents(), attributes3);
 							return 1;
 						}
 						case 4:
@@ -120,26 +110,20 @@ namespace Melraro
 							AttributesBuilder loadLabelBuilder = new AttributesBuilder(2);
 							loadLabelBuilder.Add<Xamarin.Forms.Color>(ViewAttributes.BackgroundColorAttribKey, this.cockpitLoadStatus);
 							loadLabelBuilder.Add<string>(ViewAttributes.TextAttribKey, timesArg2);
-							AttributesBuilder attributes7 = loadLabelBuilder;
-							ViewElement item = ViewElement.Create<Xamarin.Forms.Label>(new CockpitLoadLabelFactory(), new CockpitLoadLabelUpdater(), new CockpitLoadLabelEvents(), attributes7);
+							ViewElement item = ViewElement.Create<Xamarin.Forms.Label>(new CockpitLoadLabelFactory(), new CockpitLoadLabelUpdater(), new CockpitLoadLabelEvents(), loadLabelBuilder);
 							timesArg2 = " [Max cockpit load " + currentGliderModel.MaxCockpitLoad.ToString() + " lb]";
 							AttributesBuilder attributes3 = new AttributesBuilder(1);
 							attributes3.Add<string>(ViewAttributes.TextAttribKey, timesArg2);
-							AttributesBuilder attributes8 = attributes3;
 							children = ListModule.OfArray<ViewElement>(new ViewElement[]
 							{
 								item,
-								ViewElement.Create<Xamarin.Forms.Label>(new LabelFactory4(), new LabelUpdater4(), new LabelKeyedNoOp4(), attributes8)
+								ViewElement.Create<Xamarin.Forms.Label>(new LabelFactory4(), new LabelUpdater4(), new LabelKeyedNoOp4(), attributes3)
 							});
-							Xamarin.Forms.LayoutOptions horizontalOptions = Xamarin.Forms.LayoutOptions.Fill;
-							AttributesBuilder _builder2 = new AttributesBuilder(3);
-							_builder2.Add<Xamarin.Forms.LayoutOptions>(ViewAttributes.HorizontalOptionsAttribKey, horizontalOptions);
-							_builder = _builder2;
-							_builder.Add<ViewElement[]>(ViewAttributes.ChildrenAttribKey, ArrayModule.OfList<ViewElement>(children));
-							builder = _builder;
+							builder = new AttributesBuilder(3);
+							builder.Add<Xamarin.Forms.LayoutOptions>(ViewAttributes.HorizontalOptionsAttribKey, Xamarin.Forms.LayoutOptions.Fill);
+							builder.Add<ViewElement[]>(ViewAttributes.ChildrenAttribKey, ArrayModule.OfList<ViewElement>(children));
 							builder.Add<Xamarin.Forms.StackOrientation>(ViewAttributes.StackLayoutOrientationAttribKey, Xamarin.Forms.StackOrientation.Horizontal);
-							AttributesBuilder attributes9 = builder;
-							this.current = ViewElement.Create<Xamarin.Forms.StackLayout>(new CockpitRowFactory(), new CockpitRowUpdater(), new CockpitRowEvents(), attributes9);
+							this.current = ViewElement.Create<Xamarin.Forms.StackLayout>(new CockpitRowFactory(), new CockpitRowUpdater(), new CockpitRowEvents(), builder);
 							return 1;
 						}
 						case 5:
@@ -302,8 +286,6 @@ namespace Melraro
 							this.frontSeatLoadStatus = frontSeatLoadStatus;
 							this.State = 10;
 							FSharpOption<FSharpList<ViewElement>> moreFrontSeatStuff = AppModule.FrontSeatInputView(model, dispatch, currentGliderModel, null);
-							backgroundColor = this.frontSeatLoadStatus;
-							Xamarin.Forms.LayoutOptions horizontalOptions = Xamarin.Forms.LayoutOptions.Fill;
 							// Capacity is sized to the attributes actually added: one for children
 							// when present, plus background, horizontal options and orientation.
 							// With no children that makes 3; with children, 4.
@@ -317,18 +299,15 @@ namespace Melraro
 								attributeCount = 2;
 							}
 							attributeCount = attributeCount + 1 + 1;
-							AttributesBuilder _builder3 = new AttributesBuilder(attributeCount);
-							_builder3.Add<Xamarin.Forms.Color>(ViewAttributes.BackgroundColorAttribKey, backgroundColor);
-							_builder3.Add<Xamarin.Forms.LayoutOptions>(ViewAttributes.HorizontalOptionsAttribKey, horizontalOptions);
+							builder = new AttributesBuilder(attributeCount);
+							builder.Add<Xamarin.Forms.Color>(ViewAttributes.BackgroundColorAttribKey, this.frontSeatLoadStatus);
+							builder.Add<Xamarin.Forms.LayoutOptions>(ViewAttributes.HorizontalOptionsAttribKey, Xamarin.Forms.LayoutOptions.Fill);
 							if (moreFrontSeatStuff != null)
 							{
-								FSharpList<ViewElement> value3 = moreFrontSeatStuff.Value;
-								_builder3.Add<ViewElement[]>(ViewAttributes.ChildrenAttribKey, ArrayModule.OfList<ViewElement>(value3));
+								builder.Add<ViewElement[]>(ViewAttributes.ChildrenAttribKey, ArrayModule.OfList<ViewElement>(moreFrontSeatStuff.Value));
 							}
-							AttributesBuilder builder2 = _builder3;
-							builder2.Add<Xamarin.Forms.StackOrientation>(ViewAttributes.StackLayoutOrientationAttribKey, Xamarin.Forms.StackOrientation.Horizontal);
-							AttributesBuilder attributes10 = builder2;
-							this.current = ViewElement.Create<Xamarin.Forms.StackLayout>(new FrontSeatRowFactory(), new FrontSeatRowUpdater(), new FrontSeatRowEvents(), attributes10);
+							builder.Add<Xamarin.Forms.StackOrientation>(ViewAttributes.StackLayoutOrientationAttribKey, Xamarin.Forms.StackOrientation.Horizontal);
+							this.current = ViewElement.Create<Xamarin.Forms.StackLayout>(new FrontSeatRowFactory(), new FrontSeatRowUpdater(), new FrontSeatRowEvents(), builder);
 							return 1;
 						}
 						// The weight warning for a light pilot appears for a single-seater under
@@ -430,7 +409,6 @@ namespace Melraro
 							}
 							this.State = 17;
 							FSharpOption<FSharpList<ViewElement>> moreBackSeatStuff = AppModule.RearSeatInputView(model, dispatch, currentGliderModel, null);
-							Xamarin.Forms.LayoutOptions horizontalOptions = Xamarin.Forms.LayoutOptions.Fill;
 							int attributeCount;
 							if (moreBackSeatStuff == null)
 							{
@@ -443,17 +421,14 @@ namespace Melraro
 							// This row has no background colour, so the capacity is one less than
 							// for the front-seat row.
 							attributeCount = attributeCount + 1;
-							AttributesBuilder _builder4 = new AttributesBuilder(attributeCount);
-							_builder4.Add<Xamarin.Forms.LayoutOptions>(ViewAttributes.HorizontalOptionsAttribKey, horizontalOptions);
+							builder = new AttributesBuilder(attributeCount);
+							builder.Add<Xamarin.Forms.LayoutOptions>(ViewAttributes.HorizontalOptionsAttribKey, Xamarin.Forms.LayoutOptions.Fill);
 							if (moreBackSeatStuff != null)
 							{
-								FSharpList<ViewElement> value4 = moreBackSeatStuff.Value;
-								_builder4.Add<ViewElement[]>(ViewAttributes.ChildrenAttribKey, ArrayModule.OfList<ViewElement>(value4));
+								builder.Add<ViewElement[]>(ViewAttributes.ChildrenAttribKey, ArrayModule.OfList<ViewElement>(moreBackSeatStuff.Value));
 							}
-							AttributesBuilder builder3 = _builder4;
-							builder3.Add<Xamarin.Forms.StackOrientation>(ViewAttributes.StackLayoutOrientationAttribKey, Xamarin.Forms.StackOrientation.Horizontal);
-							AttributesBuilder attributes11 = builder3;
-							this.current = ViewElement.Create<Xamarin.Forms.StackLayout>(new FrontBallastRowFactory(), new FrontBallastRowUpdater(), new FrontBallastRowEvents(), attributes11);
+							builder.Add<Xamarin.Forms.StackOrientation>(ViewAttributes.StackLayoutOrientationAttribKey, Xamarin.Forms.StackOrientation.Horizontal);
+							this.current = ViewElement.Create<Xamarin.Forms.StackLayout>(new FrontBallastRowFactory(), new FrontBallastRowUpdater(), new FrontBallastRowEvents(), builder);
 							return 1;
 						}
 						case 17:
@@ -497,7 +472,6 @@ namespace Melraro
 							this.baggageLoadStatus = baggageLoadStatus;
 							this.State = 20;
 							FSharpOption<FSharpList<ViewElement>> moreFlightParameterStuff = AppModule.BaggageInputView(dispatch, currentGliderModel, null);
-							Xamarin.Forms.LayoutOptions horizontalOptions = Xamarin.Forms.LayoutOptions.Start;
 							int attributeCount;
 							if (moreFlightParameterStuff == null)
 							{
@@ -508,18 +482,15 @@ namespace Melraro
 								attributeCount = 2;
 							}
 							attributeCount = attributeCount + 1 + 1;
-							AttributesBuilder _builder5 = new AttributesBuilder(attributeCount);
-							_builder5.Add<Xamarin.Forms.Color>(ViewAttributes.BackgroundColorAttribKey, this.baggageLoadStatus);
-							_builder5.Add<Xamarin.Forms.LayoutOptions>(ViewAttributes.HorizontalOptionsAttribKey, horizontalOptions);
+							builder = new AttributesBuilder(attributeCount);
+							builder.Add<Xamarin.Forms.Color>(ViewAttributes.BackgroundColorAttribKey, this.baggageLoadStatus);
+							builder.Add<Xamarin.Forms.LayoutOptions>(ViewAttributes.HorizontalOptionsAttribKey, Xamarin.Forms.LayoutOptions.Start);
 							if (moreFlightParameterStuff != null)
 							{
-								FSharpList<ViewElement> value5 = moreFlightParameterStuff.Value;
-								_builder5.Add<ViewElement[]>(ViewAttributes.ChildrenAttribKey, ArrayModule.OfList<ViewElement>(value5));
+								builder.Add<ViewElement[]>(ViewAttributes.ChildrenAttribKey, ArrayModule.OfList<ViewElement>(moreFlightParameterStuff.Value));
 							}
-							AttributesBuilder builder4 = _builder5;
-							builder4.Add<Xamarin.Forms.StackOrientation>(ViewAttributes.StackLayoutOrientationAttribKey, Xamarin.Forms.StackOrientation.Horizontal);
-							AttributesBuilder attributes12 = builder4;
-							this.current = ViewElement.Create<Xamarin.Forms.StackLayout>(new BaggageRowFactory(), new BaggageRowUpdater(), new BaggageRowEvents(), attributes12);
+							builder.Add<Xamarin.Forms.StackOrientation>(ViewAttributes.StackLayoutOrientationAttribKey, Xamarin.Forms.StackOrientation.Horizontal);
+							this.current = ViewElement.Create<Xamarin.Forms.StackLayout>(new BaggageRowFactory(), new BaggageRowUpdater(), new BaggageRowEvents(), builder);
 							return 1;
 						}
 						// On a single-seater, the slider is shown only when BallastBoxWeightsValid is set and no
@@ -582,18 +553,13 @@ namespace Melraro
 						default:
 						{
 							this.State = 1;
-							command = new InfoPageNavigator(dispatch);
-							backgroundColor = Xamarin.Forms.Color.Gray;
-							textColor = Xamarin.Forms.Color.White;
-							_builder = new AttributesBuilder(5);
-							_builder.Add<Xamarin.Forms.Color>(ViewAttributes.BackgroundColorAttribKey, backgroundColor);
-							builder = _builder;
-							builder.Add<Microsoft.FSharp.Core.FSharpFunc<Unit, Unit>>(ViewAttributes.CommandAttribKey, command);
+							builder = new AttributesBuilder(5);
+							builder.Add<Xamarin.Forms.Color>(ViewAttributes.BackgroundColorAttribKey, Xamarin.Forms.Color.Gray);
+							builder.Add<Microsoft.FSharp.Core.FSharpFunc<Unit, Unit>>(ViewAttributes.CommandAttribKey, new InfoPageNavigator(dispatch));
 							builder.Add<int>(ViewAttributes.ButtonCornerRadiusAttribKey, 20);
 							builder.Add<string>(ViewAttributes.TextAttribKey, "Switch to Flight Parameters");
-							builder.Add<Xamarin.Forms.Color>(ViewAttributes.TextColorAttribKey, textColor);
-							AttributesBuilder attributes1 = builder;
-							this.current = ViewElement.Create<Xamarin.Forms.Button>(new ButtonFactory2(), new ButtonUpdater2(), new ButtonKeyedNoOp(), attributes1);
+							builder.Add<Xamarin.Forms.Color>(ViewAttributes.TextColorAttribKey, Xamarin.Forms.Color.White);
+							this.current = ViewElement.Create<Xamarin.Forms.Button>(new ButtonFactory2(), new ButtonUpdater2(), new ButtonKeyedNoOp(), builder);
 							return 1;
 						}
 					}

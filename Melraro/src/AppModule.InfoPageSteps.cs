@@ -17,12 +17,8 @@ namespace Melraro
             /// </summary>
             public override int GenerateNext(ref System.Collections.Generic.IEnumerable<Fabulous.ViewElement> next)
             {
-                Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> handler;
-                Xamarin.Forms.Color backgroundColor;
-                Xamarin.Forms.Color textColor;
                 AttributesBuilder attributes;
                 AttributesBuilder builder;
-                AttributesBuilder builder2;
                 // pc holds the next step, offset by one: pc 0 lands in default, 1 in case 0, 2 in
                 // case 1, 3 in case 2, and 4 or 5 end the sequence. Each branch must set pc before
                 // it returns, or the same element would be yielded again.
@@ -31,18 +27,14 @@ namespace Melraro
                     // Second element: the screen title on a black background.
                     case 0:
                         this.pc = 2;
-                        backgroundColor = Xamarin.Forms.Color.Black;
-                        textColor = Xamarin.Forms.Color.White;
                         // The capacity of 5 matches the five attributes added below.
-                        builder2 = new AttributesBuilder(5);
-                        builder2.Add<Xamarin.Forms.Color>(Fabulous.XamarinForms.ViewAttributes.BackgroundColorAttribKey, backgroundColor);
-                        builder = builder2;
+                        builder = new AttributesBuilder(5);
+                        builder.Add<Xamarin.Forms.Color>(Fabulous.XamarinForms.ViewAttributes.BackgroundColorAttribKey, Xamarin.Forms.Color.Black);
                         builder.Add<Xamarin.Forms.FontAttributes>(Fabulous.XamarinForms.ViewAttributes.FontAttributesAttribKey, Xamarin.Forms.FontAttributes.Bold);
                         builder.Add<Fabulous.XamarinForms.InputTypes.FontSize.Value>(Fabulous.XamarinForms.ViewAttributes.FontSizeAttribKey, AppModule.largeSize);
                         builder.Add<string>(Fabulous.XamarinForms.ViewAttributes.TextAttribKey, "Flight Parameters");
-                        builder.Add<Xamarin.Forms.Color>(Fabulous.XamarinForms.ViewAttributes.TextColorAttribKey, textColor);
-                        attributes = builder;
-                        this.current = Fabulous.ViewElement.Create<Xamarin.Forms.Label>((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Xamarin.Forms.Label>)(new AppModule.LabelFactory()), (Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.Label, Microsoft.FSharp.Core.Unit>>>)(new AppModule.LabelUpdater()), (Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<object, Microsoft.FSharp.Core.Unit>>>>)(new AppModule.LabelAttributeUpdater()), attributes);
+                        builder.Add<Xamarin.Forms.Color>(Fabulous.XamarinForms.ViewAttributes.TextColorAttribKey, Xamarin.Forms.Color.White);
+                        this.current = Fabulous.ViewElement.Create<Xamarin.Forms.Label>(new AppModule.LabelFactory(), new AppModule.LabelUpdater(), new AppModule.LabelAttributeUpdater(), builder);
                         return 1;
 
                     // Third element: the glider picker. It moves pc to 3 so the next call builds
@@ -79,8 +71,7 @@ namespace Melraro
                         // Each selection change is sent through dispatch. This lets the model pick
                         // a new glider and the view rebuild with the new index.
                         builder.Add<System.EventHandler>(Fabulous.XamarinForms.ViewAttributes.SelectedIndexChangedAttribKey, Fabulous.XamarinForms.ViewConverters.makePickerSelectedIndexChangedEventHandler(selectionHandler));
-                        attributes = builder;
-                        this.current = Fabulous.ViewElement.Create<Xamarin.Forms.Picker>((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Xamarin.Forms.Picker>)(new AppModule.PickerFactory()), (Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.Picker, Microsoft.FSharp.Core.Unit>>>)(new AppModule.PickerUpdater()), (Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<object, Microsoft.FSharp.Core.Unit>>>>)(new AppModule.PickerAttributeUpdater()), attributes);
+                        this.current = Fabulous.ViewElement.Create<Xamarin.Forms.Picker>(new AppModule.PickerFactory(), new AppModule.PickerUpdater(), new AppModule.PickerAttributeUpdater(), builder);
                         return 1;
                     }
 
@@ -96,30 +87,30 @@ namespace Melraro
                         string winchSpeed = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("VW %P() Kt (Max Winch Speed)", new object[]
                         {
                             this.model.GlidersToChoose[this.index].WinchLaunchSpeed
-                        }, (Type[])null));
+                        }, null));
                         string aerotowSpeed = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("VT %P() kt (Max Aerotow Speed)", new object[]
                         {
                             this.model.GlidersToChoose[this.index].AerotowSpeed
-                        }, (Type[])null));
+                        }, null));
                         string maneuveringSpeed = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("VA %P() kt (Maneuvering Speed)", new object[]
                         {
                             this.model.GlidersToChoose[this.index].ManoeuvringSpeed
-                        }, (Type[])null));
+                        }, null));
                         string roughAirSpeed = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("Vra %P() kt (Rough Air Speed)", new object[]
                         {
                             this.model.GlidersToChoose[this.index].RoughAirSpeed
-                        }, (Type[])null));
+                        }, null));
                         // LandingGearSpeed is optional. When it is absent, the whole line, including its leading
                         // tab and trailing newline, collapses to an empty string, so no blank row
                         // appears.
                         string landingGearSpeed = ((this.model.GlidersToChoose[this.index].LandingGearSpeed != null) ? Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("\tVlo %P() kt (Max Landing Gear Speed)\n", new object[]
                         {
                             this.model.GlidersToChoose[this.index].LandingGearSpeed.Value
-                        }, (Type[])null)) : "");
+                        }, null)) : "");
                         string neverExceedSpeed = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("Vne %P() kt (Never Exceed Speed)", new object[]
                         {
                             this.model.GlidersToChoose[this.index].NeverExceedSpeed
-                        }, (Type[])null));
+                        }, null));
                         // The fifth slot has no leading tab because the landing gear text carries
                         // its own. The tab before the sixth slot then starts the Vne line. Either
                         // way, Vne still ends up indented on its own row.
@@ -131,7 +122,7 @@ namespace Melraro
                             roughAirSpeed,
                             landingGearSpeed,
                             neverExceedSpeed
-                        }, (Type[])null));
+                        }, null));
                         // StallSpeed pairs the stall speed with the weight it applies to. That weight is
                         // reused in the performance heading.
                         Melraro.Models.Model.Stall stall = this.model.GlidersToChoose[this.index].StallSpeed;
@@ -140,7 +131,7 @@ namespace Melraro
                         string stallText = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("Stall %P() kt", new object[]
                         {
                             stallSpeed
-                        }, (Type[])null));
+                        }, null));
                         // A bank of 45 degrees multiplies stall speed by about 1.189, the square
                         // root of 1/cos 45. Math.Ceiling rounds up to a whole knot, for example 40
                         // kt * 1.189 = 47.56, shown as 48.
@@ -148,14 +139,14 @@ namespace Melraro
                         string stallText45 = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("Stall %P() kt @ 45 deg", new object[]
                         {
                             stallSpeed45
-                        }, (Type[])null));
+                        }, null));
                         // A bank of 60 degrees doubles the load, so the factor is about the square
                         // root of 2. For example, 40 kt * 1.414 = 56.56, shown as 57.
                         double stallSpeed60 = Math.Ceiling(stallSpeed * 1.414);
                         string stallText60 = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("Stall %P() kt @ 60 deg", new object[]
                         {
                             stallSpeed60
-                        }, (Type[])null));
+                        }, null));
                         Melraro.Models.Model.MinSink minSink = this.model.GlidersToChoose[this.index].MinSink;
                         // item1 is the sink rate in ft/min and item2 is the speed in knots. Both
                         // appear on one line.
@@ -165,7 +156,7 @@ namespace Melraro
                         {
                             sinkRate,
                             minSinkSpeed
-                        }, (Type[])null));
+                        }, null));
                         Melraro.Models.Model.Glide glide = this.model.GlidersToChoose[this.index].BestGlide;
                         // The glide ratio is an int read through item1.item. It is printed with %d
                         // as "N:1".
@@ -175,13 +166,13 @@ namespace Melraro
                         {
                             glideRatio,
                             glideSpeed
-                        }, (Type[])null));
+                        }, null));
                         Melraro.Models.Model.Approach approach = this.model.GlidersToChoose[this.index].ApproachSpeed;
                         double approachSpeed = approach.item1;
                         string approachText = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("Approach: %P() kt", new object[]
                         {
                             approachSpeed
-                        }, (Type[])null));
+                        }, null));
                         // Six lines, each tab-indented and ending in a newline. The argument order
                         // fixes the display order.
                         string performanceSpeeds = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, Tuple<string, string, string, string, string, string>>("\t%s%P()\n\t%s%P()\n\t%s%P()\n\t%s%P()\n\t%s%P()\n\t%s%P()\n", new object[]
@@ -192,7 +183,7 @@ namespace Melraro
                             minSinkText,
                             glideText,
                             approachText
-                        }, (Type[])null));
+                        }, null));
                         // Headings are bold at medium size, and details are italic at small size.
                         // Each builder holds exactly three attributes.
                         builder = new AttributesBuilder(3);
@@ -201,35 +192,32 @@ namespace Melraro
                         // The leading and trailing newlines put blank space around the heading
                         // inside the shared formatted text.
                         builder.Add<string>(Fabulous.XamarinForms.ViewAttributes.TextAttribKey, "\nLimiting Speeds\n");
-                        attributes = builder;
-                        Fabulous.ViewElement limitsHeading = Fabulous.ViewElement.Create<Xamarin.Forms.Span>((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Xamarin.Forms.Span>)(new AppModule.LimitsHeadingSpanFactory()), (Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.Span, Microsoft.FSharp.Core.Unit>>>)(new AppModule.LimitsHeadingSpanUpdater()), (Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<object, Microsoft.FSharp.Core.Unit>>>>)(new AppModule.LimitsHeadingSpanAttributeUpdater()), attributes);
+                        Fabulous.ViewElement limitsHeading = Fabulous.ViewElement.Create<Xamarin.Forms.Span>(new AppModule.LimitsHeadingSpanFactory(), new AppModule.LimitsHeadingSpanUpdater(), new AppModule.LimitsHeadingSpanAttributeUpdater(), builder);
                         attributes = new AttributesBuilder(3);
                         attributes.Add<Xamarin.Forms.FontAttributes>(Fabulous.XamarinForms.ViewAttributes.FontAttributesAttribKey, Xamarin.Forms.FontAttributes.Italic);
                         attributes.Add<Fabulous.XamarinForms.InputTypes.FontSize.Value>(Fabulous.XamarinForms.ViewAttributes.FontSizeAttribKey, AppModule.smallSize);
                         attributes.Add<string>(Fabulous.XamarinForms.ViewAttributes.TextAttribKey, limitingSpeeds);
-                        Fabulous.ViewElement limitsDetail = Fabulous.ViewElement.Create<Xamarin.Forms.Span>((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Xamarin.Forms.Span>)(new AppModule.LimitsDetailSpanFactory()), (Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.Span, Microsoft.FSharp.Core.Unit>>>)(new AppModule.LimitsDetailSpanUpdater()), (Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<object, Microsoft.FSharp.Core.Unit>>>>)(new AppModule.LimitsDetailSpanAttributeUpdater()), attributes);
+                        Fabulous.ViewElement limitsDetail = Fabulous.ViewElement.Create<Xamarin.Forms.Span>(new AppModule.LimitsDetailSpanFactory(), new AppModule.LimitsDetailSpanUpdater(), new AppModule.LimitsDetailSpanAttributeUpdater(), attributes);
                         // The heading shows the weight that the stall-based speeds refer to.
                         string performanceHeadingText = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string>(new Microsoft.FSharp.Core.PrintfFormat<string, Unit, string, string, double>("\nPerformance Speeds @ %P() lb\n", new object[]
                         {
                             referenceWeight
-                        }, (Type[])null));
+                        }, null));
                         builder = new AttributesBuilder(3);
                         builder.Add<Xamarin.Forms.FontAttributes>(Fabulous.XamarinForms.ViewAttributes.FontAttributesAttribKey, Xamarin.Forms.FontAttributes.Bold);
                         builder.Add<Fabulous.XamarinForms.InputTypes.FontSize.Value>(Fabulous.XamarinForms.ViewAttributes.FontSizeAttribKey, AppModule.mediumSize);
                         builder.Add<string>(Fabulous.XamarinForms.ViewAttributes.TextAttribKey, performanceHeadingText);
-                        attributes = builder;
-                        Fabulous.ViewElement performanceHeading = Fabulous.ViewElement.Create<Xamarin.Forms.Span>((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Xamarin.Forms.Span>)(new AppModule.PerformanceHeadingSpanFactory()), (Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.Span, Microsoft.FSharp.Core.Unit>>>)(new AppModule.PerformanceHeadingSpanUpdater()), (Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<object, Microsoft.FSharp.Core.Unit>>>>)(new AppModule.PerformanceHeadingSpanAttributeUpdater()), attributes);
+                        Fabulous.ViewElement performanceHeading = Fabulous.ViewElement.Create<Xamarin.Forms.Span>(new AppModule.PerformanceHeadingSpanFactory(), new AppModule.PerformanceHeadingSpanUpdater(), new AppModule.PerformanceHeadingSpanAttributeUpdater(), builder);
                         attributes = new AttributesBuilder(3);
                         attributes.Add<Xamarin.Forms.FontAttributes>(Fabulous.XamarinForms.ViewAttributes.FontAttributesAttribKey, Xamarin.Forms.FontAttributes.Italic);
                         attributes.Add<Fabulous.XamarinForms.InputTypes.FontSize.Value>(Fabulous.XamarinForms.ViewAttributes.FontSizeAttribKey, AppModule.smallSize);
                         attributes.Add<string>(Fabulous.XamarinForms.ViewAttributes.TextAttribKey, performanceSpeeds);
-                        Fabulous.ViewElement performanceDetail = Fabulous.ViewElement.Create<Xamarin.Forms.Span>((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Xamarin.Forms.Span>)(new AppModule.PerformanceDetailSpanFactory()), (Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.Span, Microsoft.FSharp.Core.Unit>>>)(new AppModule.PerformanceDetailSpanUpdater()), (Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<object, Microsoft.FSharp.Core.Unit>>>>)(new AppModule.PerformanceDetailSpanAttributeUpdater()), attributes);
+                        Fabulous.ViewElement performanceDetail = Fabulous.ViewElement.Create<Xamarin.Forms.Span>(new AppModule.PerformanceDetailSpanFactory(), new AppModule.PerformanceDetailSpanUpdater(), new AppModule.PerformanceDetailSpanAttributeUpdater(), attributes);
                         builder = new AttributesBuilder(3);
                         builder.Add<Xamarin.Forms.FontAttributes>(Fabulous.XamarinForms.ViewAttributes.FontAttributesAttribKey, Xamarin.Forms.FontAttributes.Bold);
                         builder.Add<Fabulous.XamarinForms.InputTypes.FontSize.Value>(Fabulous.XamarinForms.ViewAttributes.FontSizeAttribKey, AppModule.mediumSize);
                         builder.Add<string>(Fabulous.XamarinForms.ViewAttributes.TextAttribKey, "\nOther\n");
-                        attributes = builder;
-                        Fabulous.ViewElement otherHeading = Fabulous.ViewElement.Create<Xamarin.Forms.Span>((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Xamarin.Forms.Span>)(new AppModule.OtherHeadingSpanFactory()), (Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.Span, Microsoft.FSharp.Core.Unit>>>)(new AppModule.OtherHeadingSpanUpdater()), (Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<object, Microsoft.FSharp.Core.Unit>>>>)(new AppModule.OtherHeadingSpanAttributeUpdater()), attributes);
+                        Fabulous.ViewElement otherHeading = Fabulous.ViewElement.Create<Xamarin.Forms.Span>(new AppModule.OtherHeadingSpanFactory(), new AppModule.OtherHeadingSpanUpdater(), new AppModule.OtherHeadingSpanAttributeUpdater(), builder);
                         Microsoft.FSharp.Collections.FSharpList<Fabulous.ViewElement> spanElements;
                         // Each glider kind arranges the same spans through its own helper.
                         // DiscusCs receives the separate limit strings instead of limitsDetail.
@@ -261,12 +249,10 @@ namespace Melraro
                         builder = new AttributesBuilder(1);
                         // The spans are placed in the order returned by the helper chosen above.
                         builder.Add<Fabulous.ViewElement[]>(Fabulous.XamarinForms.ViewAttributes.SpansAttribKey, Microsoft.FSharp.Collections.ArrayModule.OfList<Fabulous.ViewElement>(spanElements));
-                        attributes = builder;
-                        Fabulous.ViewElement formattedString = Fabulous.ViewElement.Create<Xamarin.Forms.FormattedString>((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Xamarin.Forms.FormattedString>)(new AppModule.FormattedStringFactory()), (Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.FormattedString, Microsoft.FSharp.Core.Unit>>>)(new AppModule.FormattedStringUpdater()), (Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<object, Microsoft.FSharp.Core.Unit>>>>)(new AppModule.FormattedStringAttributeUpdater()), attributes);
+                        Fabulous.ViewElement formattedString = Fabulous.ViewElement.Create<Xamarin.Forms.FormattedString>(new AppModule.FormattedStringFactory(), new AppModule.FormattedStringUpdater(), new AppModule.FormattedStringAttributeUpdater(), builder);
                         builder = new AttributesBuilder(1);
                         builder.Add<Fabulous.ViewElement>(Fabulous.XamarinForms.ViewAttributes.FormattedTextAttribKey, formattedString);
-                        attributes = builder;
-                        this.current = Fabulous.ViewElement.Create<Xamarin.Forms.Label>((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Xamarin.Forms.Label>)(new AppModule.FormattedLabelFactory()), (Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.Label, Microsoft.FSharp.Core.Unit>>>)(new AppModule.FormattedLabelUpdater()), (Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<object, Microsoft.FSharp.Core.Unit>>>>)(new AppModule.FormattedLabelAttributeUpdater()), attributes);
+                        this.current = Fabulous.ViewElement.Create<Xamarin.Forms.Label>(new AppModule.FormattedLabelFactory(), new AppModule.FormattedLabelUpdater(), new AppModule.FormattedLabelAttributeUpdater(), builder);
                         return 1;
                     }
 
@@ -283,19 +269,14 @@ namespace Melraro
                         this.pc = 1;
                         // Pressing the button sends a command through the same dispatch that the
                         // picker uses.
-                        handler = new AppModule.DispatchCommand(this.dispatch);
-                        backgroundColor = Xamarin.Forms.Color.Gray;
-                        textColor = Xamarin.Forms.Color.White;
                         // The capacity of 5 matches the five attributes added below.
-                        builder2 = new AttributesBuilder(5);
-                        builder2.Add<Xamarin.Forms.Color>(Fabulous.XamarinForms.ViewAttributes.BackgroundColorAttribKey, backgroundColor);
-                        builder = builder2;
-                        builder.Add<Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit>>(Fabulous.XamarinForms.ViewAttributes.CommandAttribKey, handler);
+                        builder = new AttributesBuilder(5);
+                        builder.Add<Xamarin.Forms.Color>(Fabulous.XamarinForms.ViewAttributes.BackgroundColorAttribKey, Xamarin.Forms.Color.Gray);
+                        builder.Add<Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit>>(Fabulous.XamarinForms.ViewAttributes.CommandAttribKey, new AppModule.DispatchCommand(this.dispatch));
                         builder.Add<int>(Fabulous.XamarinForms.ViewAttributes.ButtonCornerRadiusAttribKey, 20);
                         builder.Add<string>(Fabulous.XamarinForms.ViewAttributes.TextAttribKey, "Switch to Weight and Balance");
-                        builder.Add<Xamarin.Forms.Color>(Fabulous.XamarinForms.ViewAttributes.TextColorAttribKey, textColor);
-                        attributes = builder;
-                        this.current = Fabulous.ViewElement.Create<Xamarin.Forms.Button>((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Xamarin.Forms.Button>)(new AppModule.ButtonFactory()), (Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<Xamarin.Forms.Button, Microsoft.FSharp.Core.Unit>>>)(new AppModule.ButtonUpdater()), (Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpValueOption<Fabulous.ViewElement>, Microsoft.FSharp.Core.FSharpFunc<Fabulous.ViewElement, Microsoft.FSharp.Core.FSharpFunc<object, Microsoft.FSharp.Core.Unit>>>>)(new AppModule.ButtonAttributeUpdater()), attributes);
+                        builder.Add<Xamarin.Forms.Color>(Fabulous.XamarinForms.ViewAttributes.TextColorAttribKey, Xamarin.Forms.Color.White);
+                        this.current = Fabulous.ViewElement.Create<Xamarin.Forms.Button>(new AppModule.ButtonFactory(), new AppModule.ButtonUpdater(), new AppModule.ButtonAttributeUpdater(), builder);
                         return 1;
                 }
             }
@@ -339,7 +320,7 @@ namespace Melraro
             [System.Diagnostics.DebuggerNonUserCodeAttribute]
             public override System.Collections.Generic.IEnumerator<Fabulous.ViewElement> GetFreshEnumerator()
             {
-                return new AppModule.ViewElementSequence(this.model, this.dispatch, this.index, 0, (Fabulous.ViewElement)null);
+                return new AppModule.ViewElementSequence(this.model, this.dispatch, this.index, 0, null);
             }
         }
 
