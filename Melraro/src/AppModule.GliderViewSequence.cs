@@ -10,14 +10,14 @@ namespace Melraro
     public static partial class AppModule
     {
         [Serializable]
-        internal sealed class FrontBallastRowEvents : OptimizedClosures.FSharpFunc<int, FSharpValueOption<ViewElement>, ViewElement, object, Unit>
+        internal sealed class RearSeatRowEvents : OptimizedClosures.FSharpFunc<int, FSharpValueOption<ViewElement>, ViewElement, object, Unit>
         {
-            internal FrontBallastRowEvents()
+            internal RearSeatRowEvents()
             {
             }
 
             /// <summary>
-            /// Keyed updates for the front ballast row are ignored. Returning null is how F#
+            /// Keyed updates for the rear seat row are ignored. Returning null is how F#
             /// represents Unit, so no value is lost.
             /// </summary>
             public override Unit Invoke(int key, FSharpValueOption<ViewElement> prev, ViewElement curr, object target)

@@ -428,7 +428,7 @@ namespace Melraro
 								builder.Add<ViewElement[]>(ViewAttributes.ChildrenAttribKey, ArrayModule.OfList<ViewElement>(moreBackSeatStuff.Value));
 							}
 							builder.Add<Xamarin.Forms.StackOrientation>(ViewAttributes.StackLayoutOrientationAttribKey, Xamarin.Forms.StackOrientation.Horizontal);
-							this.current = ViewElement.Create<Xamarin.Forms.StackLayout>(new FrontBallastRowFactory(), new FrontBallastRowUpdater(), new FrontBallastRowEvents(), builder);
+							this.current = ViewElement.Create<Xamarin.Forms.StackLayout>(new RearSeatRowFactory(), new RearSeatRowUpdater(), new RearSeatRowEvents(), builder);
 							return 1;
 						}
 						case 17:

@@ -661,12 +661,12 @@ namespace Melraro
         }
 
         /// <summary>
-        /// Creates the layout that holds the front-ballast entry row.
+        /// Creates the layout that holds the rear seat entry row.
         /// </summary>
         [Serializable]
-        internal sealed class FrontBallastRowFactory : FSharpFunc<Unit, StackLayout>
+        internal sealed class RearSeatRowFactory : FSharpFunc<Unit, StackLayout>
         {
-            internal FrontBallastRowFactory()
+            internal RearSeatRowFactory()
             {
             }
 
@@ -677,14 +677,14 @@ namespace Melraro
         }
 
         [Serializable]
-        internal sealed class FrontBallastRowUpdater : OptimizedClosures.FSharpFunc<FSharpValueOption<ViewElement>, ViewElement, StackLayout, Unit>
+        internal sealed class RearSeatRowUpdater : OptimizedClosures.FSharpFunc<FSharpValueOption<ViewElement>, ViewElement, StackLayout, Unit>
         {
-            internal FrontBallastRowUpdater()
+            internal RearSeatRowUpdater()
             {
             }
 
             /// <summary>
-            /// Diffs the children of the ballast row, so adding or removing a child element is
+            /// Diffs the children of the rear seat row, so adding or removing a child element is
             /// reflected in the existing layout instead of rebuilding it.
             /// </summary>
             public override Unit Invoke(FSharpValueOption<ViewElement> prev, ViewElement curr, StackLayout target)
