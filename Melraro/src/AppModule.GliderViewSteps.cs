@@ -501,11 +501,11 @@ namespace Melraro
 							bool hideBallastSlider;
 							if (currentGliderModel.NumSeats.Equals(Melraro.Models.Model.NumSeatsInGlider.One, Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer))
 							{
-								if (currentGliderModel.BallastBoxWeightsValid && !Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Xamarin.Forms.Color>(frontBallastLoadStatus, Xamarin.Forms.Color.Red))
+								if (currentGliderModel.BallastBoxWeightsValid && frontBallastLoadStatus != Xamarin.Forms.Color.Red)
 								{
-									hideBallastSlider = Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Xamarin.Forms.Color>(frontSeatLoadStatus, Xamarin.Forms.Color.Red)
-										|| Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Xamarin.Forms.Color>(cockpitLoadStatus, Xamarin.Forms.Color.Red)
-										|| Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Xamarin.Forms.Color>(baggageLoadStatus, Xamarin.Forms.Color.Red);
+									hideBallastSlider = frontSeatLoadStatus == Xamarin.Forms.Color.Red
+										|| cockpitLoadStatus == Xamarin.Forms.Color.Red
+										|| baggageLoadStatus == Xamarin.Forms.Color.Red;
 								}
 								else
 								{

@@ -17,7 +17,7 @@ namespace Melraro
             // Sums the two ballast counts at 2.4 and 1.2 per unit, then multiplies by 2.2046 to
             // convert kilograms to pounds. Example: 2 big and 1 small give (4.8 + 1.2) * 2.2046 =
             // 13.2276.
-            double total = (currentGliderModel.FrontBallastBigWeights * 2.4 + currentGliderModel.FrontBallastSmallWeights * 1.2) * 2.2046;
+            double total = frontBallastBoxMass(currentGliderModel);
             // Invariant culture with two decimals keeps the separator a dot on every device, so
             // 13.2276 shows as "13.23".
             string totalText = total.ToString("F2", CultureInfo.InvariantCulture);

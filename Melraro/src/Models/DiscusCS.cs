@@ -34,7 +34,7 @@ namespace Melraro.Models
                 -171.5,
                 -45.0,
                 FSharpOption<double>.None,
-                8.47 * 2.54 * 1.0,
+                8.47 * 2.54,
                 FSharpOption<double>.None,
                 FSharpOption<double>.None,
                 Tuple.Create(26.0, 40.0),
