@@ -46,7 +46,6 @@ namespace Melraro
             text7Attributes.Add<Fabulous.XamarinForms.InputTypes.FontSize.Value>(ViewAttributes.FontSizeAttribKey, smallSize);
             text7Attributes.Add<string>(ViewAttributes.TextAttribKey, text7);
 
-            // view element text7
             ViewElement text7Element =
                 ViewElement.Create<Span>(
                             new SpanFactorySeven(),
@@ -97,7 +96,6 @@ namespace Melraro
             text3Attributes.Add<string>(ViewAttributes.TextAttribKey, "Note\n");
             text3Attributes.Add<Color>(ViewAttributes.TextColorAttribKey, Color.Red);
 
-            // view element text3
             ViewElement text3Element =
                 ViewElement.Create<Span>(
                             new SpanFactoryOne(),
@@ -110,7 +108,6 @@ namespace Melraro
             text4Attributes.Add<Fabulous.XamarinForms.InputTypes.FontSize.Value>(ViewAttributes.FontSizeAttribKey, smallSize);
             text4Attributes.Add<string>(ViewAttributes.TextAttribKey, text3Content);
 
-            // view element text4
             ViewElement text4Element =
                 ViewElement.Create<Span>(
                             new SpanFactoryTwo(),
@@ -124,7 +121,6 @@ namespace Melraro
             // The leading newline sets the heading apart from the warnings span above it.
             text5Attributes.Add<string>(ViewAttributes.TextAttribKey, "\nTrim Setting\n");
 
-            // view element text5
             ViewElement text5Element =
                 ViewElement.Create<Span>(
                             new SpanFactoryThree(),
@@ -137,7 +133,6 @@ namespace Melraro
             text6Attributes.Add<Fabulous.XamarinForms.InputTypes.FontSize.Value>(ViewAttributes.FontSizeAttribKey, smallSize);
             text6Attributes.Add<string>(ViewAttributes.TextAttribKey, text4Content);
 
-            // view element text6
             ViewElement text6Element =
                 ViewElement.Create<Span>(
                             new SpanFactoryFour(),
@@ -152,7 +147,6 @@ namespace Melraro
             text7Attributes.Add<Fabulous.XamarinForms.InputTypes.FontSize.Value>(ViewAttributes.FontSizeAttribKey, smallSize);
             text7Attributes.Add<string>(ViewAttributes.TextAttribKey, text7);
 
-            // view element text7
             ViewElement text7Element =
                 ViewElement.Create<Span>(
                             new SpanFactoryFive(),

@@ -34,7 +34,6 @@ namespace Bootstrap
     /// </summary>
     internal static class Startup
     {
-        // model
         internal static readonly AppModule.Model InitialModel = new AppModule.Model(
             AppModule.RootPageKind.WeightAndBalance,
             200.0,

@@ -22,7 +22,7 @@ namespace Melraro.Models
         {
             // The ComputeCockpitMass passed here always returns 0 and is only a placeholder until
             // the assignment below.
-            Model.Glider def_glider = new Model.Glider(
+            Dg1000TwentyMeter = new Model.Glider(
                 "DG-1000S (20 m)",
                 "N451CH",
                 Model.NumSeatsInGlider.Two,
@@ -67,7 +67,6 @@ namespace Melraro.Models
                 FSharpOption<double>.Some(0.0),
                 FSharpOption<double>.Some(0.0),
                 FSharpOption<double>.Some(0.0));
-            Dg1000TwentyMeter = def_glider;
             // The cockpit load is the sum of the two seat masses f and b. For example 90 + 60 gives
             // 150.
             Dg1000TwentyMeter.ComputeCockpitMass = FuncConvert.FromFunc<double, double, Model.Glider, double>(

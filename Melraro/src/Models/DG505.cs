@@ -21,7 +21,7 @@ namespace Melraro.Models
         {
             // The constructor's ComputeCockpitMass argument always returns 0 and is replaced right
             // after this call.
-            Model.Glider def_glider = new Model.Glider(
+            Dg505TwentyMeter = new Model.Glider(
                 "DG-505 (20 m)",
                 "N505KM",
                 Model.NumSeatsInGlider.Two,
@@ -66,7 +66,6 @@ namespace Melraro.Models
                 FSharpOption<double>.Some(0.0),
                 FSharpOption<double>.Some(0.0),
                 FSharpOption<double>.Some(0.0));
-            Dg505TwentyMeter = def_glider;
             // Adds both seat masses f and b; for example 80 + 70 gives 150.
             Dg505TwentyMeter.ComputeCockpitMass = FuncConvert.FromFunc<double, double, Model.Glider, double>(
                 (f, b, g) => f + b);

@@ -18,7 +18,7 @@ namespace Melraro.Models
         {
             // The fixed equipment moment is battery mass times its arm plus oxygen mass times its
             // arm, over a total equipment mass of 16.8.
-            Model.Glider def_glider = new Model.Glider(
+            discus_cs = new Model.Glider(
                 "Discus CS",
                 "N9094D",
                 Model.NumSeatsInGlider.One,
@@ -63,7 +63,6 @@ namespace Melraro.Models
                 FSharpOption<double>.Some(0.0),
                 FSharpOption<double>.Some(0.0),
                 FSharpOption<double>.None);
-            discus_cs = def_glider;
             // The second input b is ignored for this single-seater, so the cockpit load is the
             // front seat mass f.
             discus_cs.ComputeCockpitMass = FuncConvert.FromFunc<double, double, Model.Glider, double>(

@@ -19,7 +19,7 @@ namespace Melraro.Models
         static Junior()
         {
             // The zero-returning ComputeCockpitMass given here is overwritten below.
-            Model.Glider def_glider = new Model.Glider(
+            junior = new Model.Glider(
                 "SZD51-1 (Junior)",
                 "N106DS",
                 Model.NumSeatsInGlider.One,
@@ -64,7 +64,6 @@ namespace Melraro.Models
                 FSharpOption<double>.None,
                 FSharpOption<double>.None,
                 FSharpOption<double>.None);
-            junior = def_glider;
             // The cockpit load is the front seat mass f alone; b is ignored on this single-seater.
             // For example f = 85 gives 85.
             junior.ComputeCockpitMass = FuncConvert.FromFunc<double, double, Model.Glider, double>(
