@@ -76,12 +76,12 @@ namespace Melraro
 						}
 						case 3:
 						{
-							string string1 = currentGliderModel.EmptyMass.ToString();
+							string emptyMassText = currentGliderModel.EmptyMass.ToString();
 							// The value is multiplied by 10 before display. For example, 35.2
 							// shows as 352, matching the mm unit in the label.
 							double tenTimesCg = 10.0 * currentGliderModel.EmptyMassArm;
-							string timesArg = tenTimesCg.ToString();
-							string message = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, string>>("Empty mass %s%P() lb [Cg %s%P() mm]", new object[] { string1, timesArg }, null));
+							string emptyMassArmText = tenTimesCg.ToString();
+							string message = PrintfModule.PrintFormatToStringThen<string>(new PrintfFormat<string, Unit, string, string, Tuple<string, string>>("Empty mass %s%P() lb [Cg %s%P() mm]", new object[] { emptyMassText, emptyMassArmText }, null));
 							this.State = 4;
 							AttributesBuilder attributes3 = new AttributesBuilder(1);
 							attributes3.Add<string>(ViewAttributes.TextAttribKey, message);
@@ -106,14 +106,14 @@ namespace Melraro
 							this.cockpitLoadStatus = cockpitLoadStatus;
 							this.State = 5;
 							FSharpList<ViewElement> children;
-							string timesArg2 = "Cockpit load " + cockpitLoadInLb.ToString() + " lb";
+							string labelText = "Cockpit load " + cockpitLoadInLb.ToString() + " lb";
 							AttributesBuilder loadLabelBuilder = new AttributesBuilder(2);
 							loadLabelBuilder.Add<Xamarin.Forms.Color>(ViewAttributes.BackgroundColorAttribKey, this.cockpitLoadStatus);
-							loadLabelBuilder.Add<string>(ViewAttributes.TextAttribKey, timesArg2);
+							loadLabelBuilder.Add<string>(ViewAttributes.TextAttribKey, labelText);
 							ViewElement item = ViewElement.Create<Xamarin.Forms.Label>(new CockpitLoadLabelFactory(), new CockpitLoadLabelUpdater(), new CockpitLoadLabelEvents(), loadLabelBuilder);
-							timesArg2 = " [Max cockpit load " + currentGliderModel.MaxCockpitLoad.ToString() + " lb]";
+							labelText = " [Max cockpit load " + currentGliderModel.MaxCockpitLoad.ToString() + " lb]";
 							AttributesBuilder attributes3 = new AttributesBuilder(1);
-							attributes3.Add<string>(ViewAttributes.TextAttribKey, timesArg2);
+							attributes3.Add<string>(ViewAttributes.TextAttribKey, labelText);
 							children = ListModule.OfArray<ViewElement>(new ViewElement[]
 							{
 								item,
@@ -471,9 +471,9 @@ namespace Melraro
 							}
 							this.baggageLoadStatus = baggageLoadStatus;
 							this.State = 20;
-							FSharpOption<FSharpList<ViewElement>> moreFlightParameterStuff = AppModule.BaggageInputView(dispatch, currentGliderModel, null);
+							FSharpOption<FSharpList<ViewElement>> moreBaggageStuff = AppModule.BaggageInputView(dispatch, currentGliderModel, null);
 							int attributeCount;
-							if (moreFlightParameterStuff == null)
+							if (moreBaggageStuff == null)
 							{
 								attributeCount = 1;
 							}
@@ -485,9 +485,9 @@ namespace Melraro
 							builder = new AttributesBuilder(attributeCount);
 							builder.Add<Xamarin.Forms.Color>(ViewAttributes.BackgroundColorAttribKey, this.baggageLoadStatus);
 							builder.Add<Xamarin.Forms.LayoutOptions>(ViewAttributes.HorizontalOptionsAttribKey, Xamarin.Forms.LayoutOptions.Start);
-							if (moreFlightParameterStuff != null)
+							if (moreBaggageStuff != null)
 							{
-								builder.Add<ViewElement[]>(ViewAttributes.ChildrenAttribKey, ArrayModule.OfList<ViewElement>(moreFlightParameterStuff.Value));
+								builder.Add<ViewElement[]>(ViewAttributes.ChildrenAttribKey, ArrayModule.OfList<ViewElement>(moreBaggageStuff.Value));
 							}
 							builder.Add<Xamarin.Forms.StackOrientation>(ViewAttributes.StackLayoutOrientationAttribKey, Xamarin.Forms.StackOrientation.Horizontal);
 							this.current = ViewElement.Create<Xamarin.Forms.StackLayout>(new BaggageRowFactory(), new BaggageRowUpdater(), new BaggageRowEvents(), builder);
